@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public partial class SpecialTypeShape : MonoBehaviour
+{
+	private void SetType28()
+	{
+		// Slot 28 is overwritten outright, so calling this again replaces the preset rather than
+		// adding to it.
+		mShapeTypes[28] = new ShapeType();
+		// When set, the pattern is placed starting from the first position.
+		mShapeTypes[28].isCreateFirstPosition = true;
+		// Equals the highest row index used below plus one: rows run 0 to 36, so 37. If rows are
+		// added or removed, update this to match.
+		mShapeTypes[28].maxRow = 37;
+		// Each entry is (row, column), grouped by ascending row with columns ascending within a
+		// row. Columns stay between 0 and 10. The list holds 224 entries: for example, rows 0 to 3
+		// hold 2, 3, 4 and 5 balls, so the first 14 entries cover them. Holes inside a row, such
+		// as column 5 missing in row 5, are deliberate parts of the outline and must not be filled
+		// in.
+		mShapeTypes[28].mBallPositions = new Vector2[]
+		{
+			new Vector2(0f, 5f), new Vector2(0f, 6f), new Vector2(1f, 4f), new Vector2(1f, 5f), new Vector2(1f, 6f), new Vector2(2f, 4f), new Vector2(2f, 5f), new Vector2(2f, 6f), new Vector2(2f, 7f), new Vector2(3f, 3f), new Vector2(3f, 4f), new Vector2(3f, 5f), new Vector2(3f, 6f), new Vector2(3f, 7f), new Vector2(4f, 3f), new Vector2(4f, 4f), new Vector2(4f, 5f), new Vector2(4f, 6f), new Vector2(4f, 7f), new Vector2(4f, 8f), new Vector2(5f, 2f), new Vector2(5f, 3f), new Vector2(5f, 4f), new Vector2(5f, 6f), new Vector2(5f, 7f), new Vector2(5f, 8f), new Vector2(6f, 2f), new Vector2(6f, 3f), new Vector2(6f, 4f), new Vector2(6f, 7f), new Vector2(6f, 8f), new Vector2(6f, 9f), new Vector2(7f, 1f), new Vector2(7f, 2f), new Vector2(7f, 3f), new Vector2(7f, 7f), new Vector2(7f, 8f), new Vector2(7f, 9f), new Vector2(8f, 1f), new Vector2(8f, 2f), new Vector2(8f, 3f), new Vector2(8f, 8f), new Vector2(8f, 9f), new Vector2(8f, 10f), new Vector2(9f, 0f), new Vector2(9f, 1f), new Vector2(9f, 2f), new Vector2(9f, 8f), new Vector2(9f, 9f), new Vector2(9f, 10f), new Vector2(10f, 1f), new Vector2(10f, 2f), new Vector2(10f, 3f), new Vector2(10f, 5f), new Vector2(10f, 6f), new Vector2(10f, 8f), new Vector2(10f, 9f), new Vector2(10f, 10f), new Vector2(11f, 1f), new Vector2(11f, 2f), new Vector2(11f, 3f), new Vector2(11f, 4f), new Vector2(11f, 5f), new Vector2(11f, 6f), new Vector2(11f, 7f), new Vector2(11f, 8f), new Vector2(11f, 9f), new Vector2(12f, 2f), new Vector2(12f, 3f), new Vector2(12f, 4f), new Vector2(12f, 5f), new Vector2(12f, 6f), new Vector2(12f, 7f), new Vector2(12f, 8f), new Vector2(12f, 9f), new Vector2(13f, 2f), new Vector2(13f, 3f), new Vector2(13f, 4f), new Vector2(13f, 5f), new Vector2(13f, 6f), new Vector2(13f, 7f), new Vector2(13f, 8f), new Vector2(14f, 3f), new Vector2(14f, 4f), new Vector2(14f, 5f), new Vector2(14f, 6f), new Vector2(14f, 7f), new Vector2(14f, 8f), new Vector2(15f, 2f), new Vector2(15f, 3f), new Vector2(15f, 4f), new Vector2(15f, 5f), new Vector2(15f, 6f), new Vector2(15f, 7f), new Vector2(15f, 8f), new Vector2(16f, 2f), new Vector2(16f, 3f), new Vector2(16f, 4f), new Vector2(16f, 5f), new Vector2(16f, 6f), new Vector2(16f, 7f), new Vector2(16f, 8f), new Vector2(16f, 9f), new Vector2(17f, 1f), new Vector2(17f, 2f), new Vector2(17f, 3f), new Vector2(17f, 4f), new Vector2(17f, 5f), new Vector2(17f, 6f), new Vector2(17f, 7f), new Vector2(17f, 8f), new Vector2(17f, 9f), new Vector2(18f, 1f), new Vector2(18f, 2f), new Vector2(18f, 3f), new Vector2(18f, 5f), new Vector2(18f, 6f), new Vector2(18f, 8f), new Vector2(18f, 9f), new Vector2(18f, 10f), new Vector2(19f, 0f), new Vector2(19f, 1f), new Vector2(19f, 2f), new Vector2(19f, 8f), new Vector2(19f, 9f), new Vector2(19f, 10f), new Vector2(20f, 3f), new Vector2(20f, 4f), new Vector2(20f, 5f), new Vector2(20f, 6f), new Vector2(20f, 7f), new Vector2(20f, 8f), new Vector2(21f, 2f), new Vector2(21f, 3f), new Vector2(21f, 4f), new Vector2(21f, 5f), new Vector2(21f, 6f), new Vector2(21f, 7f), new Vector2(21f, 8f), new Vector2(22f, 2f), new Vector2(22f, 3f), new Vector2(22f, 4f), new Vector2(22f, 5f), new Vector2(22f, 6f), new Vector2(22f, 7f), new Vector2(22f, 8f), new Vector2(22f, 9f), new Vector2(23f, 1f), new Vector2(23f, 2f), new Vector2(23f, 3f), new Vector2(23f, 4f), new Vector2(23f, 5f), new Vector2(23f, 6f), new Vector2(23f, 7f), new Vector2(23f, 8f), new Vector2(23f, 9f), new Vector2(24f, 1f), new Vector2(24f, 2f), new Vector2(24f, 3f), new Vector2(24f, 5f), new Vector2(24f, 6f), new Vector2(24f, 8f), new Vector2(24f, 9f), new Vector2(24f, 10f), new Vector2(25f, 0f), new Vector2(25f, 1f), new Vector2(25f, 2f), new Vector2(25f, 8f), new Vector2(25f, 9f), new Vector2(25f, 10f), new Vector2(26f, 1f), new Vector2(26f, 2f), new Vector2(26f, 9f), new Vector2(26f, 10f), new Vector2(27f, 0f), new Vector2(27f, 1f), new Vector2(27f, 2f), new Vector2(27f, 8f), new Vector2(27f, 9f), new Vector2(27f, 10f), new Vector2(28f, 1f), new Vector2(28f, 2f), new Vector2(28f, 3f), new Vector2(28f, 8f), new Vector2(28f, 9f), new Vector2(28f, 10f), new Vector2(29f, 1f), new Vector2(29f, 2f), new Vector2(29f, 3f), new Vector2(29f, 7f), new Vector2(29f, 8f), new Vector2(29f, 9f), new Vector2(30f, 2f), new Vector2(30f, 3f), new Vector2(30f, 4f), new Vector2(30f, 7f), new Vector2(30f, 8f), new Vector2(30f, 9f), new Vector2(31f, 2f), new Vector2(31f, 3f), new Vector2(31f, 4f), new Vector2(31f, 6f), new Vector2(31f, 7f), new Vector2(31f, 8f), new Vector2(32f, 3f), new Vector2(32f, 4f), new Vector2(32f, 5f), new Vector2(32f, 6f), new Vector2(32f, 7f), new Vector2(32f, 8f), new Vector2(33f, 3f), new Vector2(33f, 4f), new Vector2(33f, 5f), new Vector2(33f, 6f), new Vector2(33f, 7f), new Vector2(34f, 4f), new Vector2(34f, 5f), new Vector2(34f, 6f), new Vector2(34f, 7f), new Vector2(35f, 4f), new Vector2(35f, 5f), new Vector2(35f, 6f), new Vector2(36f, 5f), new Vector2(36f, 6f)
+		};
+		// Colours pair with positions by index: entry i colours ball i, so both arrays must keep
+		// the same length and order. Inserting a position without inserting its colour shifts
+		// every later colour onto the wrong ball. The sequences read the same forwards and
+		// backwards within each row, which keeps the picture mirror-symmetric left to right, so an
+		// edit on one side needs its mirror edit. For example, row 0 is (1, 1) and row 1 is (1, 4,
+		// 1).
+		mShapeTypes[28].mBallType = new int[]
+		{
+			1, 1, 1, 4, 1, 1, 6, 6, 1, 1, 6, 6, 6, 1, 2, 1, 1, 1, 1, 2, 2, 2, 6, 6, 2, 2, 1, 2, 6, 6, 2, 1, 1, 6, 5, 5, 6, 1, 1, 6, 5, 5, 6, 1, 1, 4, 5, 5, 4, 1, 1, 5, 6, 1, 1, 6, 5, 1, 1, 2, 6, 1, 4, 1, 6, 2, 1, 2, 2, 1, 2, 2, 1, 2, 2, 2, 1, 2, 2, 2, 1, 2, 6, 6, 1, 1, 6, 6, 2, 1, 5, 5, 5, 1, 2, 2, 2, 1, 5, 5, 1, 2, 2, 1, 2, 6, 1, 4, 1, 6, 2, 1, 1, 5, 6, 1, 1, 6, 5, 1, 1, 5, 6, 6, 5, 1, 6, 6, 1, 1, 6, 6, 2, 1, 5, 5, 5, 1, 2, 2, 2, 1, 5, 5, 1, 2, 2, 1, 2, 6, 1, 4, 1, 6, 2, 1, 1, 5, 6, 1, 1, 6, 5, 1, 1, 5, 6, 6, 5, 1, 4, 5, 5, 4, 1, 5, 5, 5, 5, 1, 1, 5, 6, 6, 5, 1, 1, 2, 6, 6, 2, 1, 2, 2, 6, 6, 2, 2, 2, 5, 5, 5, 5, 2, 5, 1, 1, 1, 1, 5, 1, 6, 6, 6, 1, 1, 6, 6, 1, 1, 4, 1, 1, 1
+		};
+	}
+}
