@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using frame8.Logic.Misc.Other;
 using DG.Tweening;
 using UnityEngine.UI;
 using DD;

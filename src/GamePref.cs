@@ -609,6 +609,18 @@ public class GamePref
         /// 游戏成功
         /// </summary>
         GameSuccseeed,
+        /// <summary>
+        /// 死亡状态
+        /// </summary>
+        Dead,
+        /// <summary>
+        /// 准备状态(开场滚动)
+        /// </summary>
+        Ready,
+        /// <summary>
+        /// 空闲状态
+        /// </summary>
+        idle,
 
     }
 

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public partial class SpecialTypeShape : MonoBehaviour
 {
-	private SpecialTypeShape.ShapeType[] mShapeTypes;
-    
 	/// <summary>
 	/// Fills slot 35 of mShapeTypes, so the array must already exist and hold at least 36 entries,
 	/// or line 13 throws. Calling this again replaces the slot with a fresh ShapeType.

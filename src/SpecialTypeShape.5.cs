@@ -3,12 +3,6 @@ using UnityEngine;
 public partial class SpecialTypeShape : MonoBehaviour
 {
     /// <summary>
-    /// Holds one preset layout per slot, indexed by layout number. Each SetTypeN method writes only
-    /// its own slot N.
-    /// </summary>
-    private ShapeType[] mShapeTypes;
-
-    /// <summary>
     /// Fills preset layout 38 with a fixed pattern of 62 rows. The data is hard-coded, so the
     /// method takes no input and cannot fail except on the array access checked below.
     /// </summary>

@@ -9,6 +9,21 @@ public partial class SpecialTypeShape : MonoBehaviour {
   private ShapeType[] mShapeTypes;
 
   /// <summary>
+  /// One preset board: the cells (row, column) in mBallPositions get the prefab codes at the same
+  /// index of mBallType. maxRow is one past the last row used.
+  /// </summary>
+  public class ShapeType {
+    public bool isCreateFirstPosition;
+    public int maxRow;
+    public Vector2[] mBallPositions;
+    public int[] mBallType;
+  }
+
+  public ShapeType[] GetShapeTypes() {
+    return mShapeTypes;
+  }
+
+  /// <summary>
   /// Runs in Awake, so the table is built before any Start method in the scene runs. Scripts that
   /// read shapes from Start or later will find it filled; reads from another object's Awake depend
   /// on script execution order.

@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Pause screen: keeps the sound button's icon and the music in step with the audio setting.
+/// </summary>
+public class PausedAI : MonoBehaviour
+{
+	[SerializeField] private Sprite[] mAudioSprites;//音频按钮的状态
+	[SerializeField] private GameObject mAudioButton;//音频按钮
+
+	/// <summary>
+	/// 音频按钮的状态
+	/// </summary>
+	public void ShowAudioButtonState ()
+	{
+		if (GamePref.sInstance.mIsPlayAudio) {//如果可以播放游戏音频
+			GamePool.PlayBackGroundAudio背景音乐 ();
+			mAudioButton.GetComponent<Image> ().sprite = mAudioSprites [0];
+		} else {
+			GamePool.StopBackGroundAudio背景音乐 ();
+			mAudioButton.GetComponent<Image> ().sprite = mAudioSprites [1];
+		}
+	}
+}
