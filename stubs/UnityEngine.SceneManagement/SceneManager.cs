@@ -13,6 +13,12 @@ namespace UnityEngine.SceneManagement
         internal int handle;
         internal string mName;
         public string name => mName;
+
+        public GameObject[] GetRootGameObjects()
+        {
+            int h = handle;
+            return Runtime.sObjects.FindAll(g => !g.mDestroyed && g.transform.parent == null && g.mScene == h).ToArray();
+        }
     }
 
     public static class SceneManager

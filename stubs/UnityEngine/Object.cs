@@ -117,6 +117,22 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>Components of the type on this object and its active children.</summary>
+        public T[] GetComponentsInChildren<T>()
+        {
+            List<T> list = new List<T>();
+            if (activeInHierarchy) Collect(list);
+            return list.ToArray();
+        }
+
+        void Collect<T>(List<T> list)
+        {
+            foreach (Component c in mComponents)
+                if (c is T t && !c.mDestroyed) list.Add(t);
+            foreach (Transform child in transform.mChildren)
+                if (child.gameObject.mActiveSelf) child.gameObject.Collect(list);
+        }
+
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
         public Component AddComponent(Type type)
