@@ -153,7 +153,7 @@ public partial class GameAI : MonoBehaviour {
 	// Use this for initialization
 	void Start() {
 
-		GamePref.sInstance.mGameState = GamePref.GameState.None;
+		GamePref.sInstance.mGameState = GamePref.GameState.Ready;
 		GamePref.sInstance.mIsChangeSkin = false;
 		mScoreSequence = DOTween.Sequence();
 
@@ -326,7 +326,7 @@ public partial class GameAI : MonoBehaviour {
 		}
 
 		switch (GamePref.sInstance.mGameState) {
-			case GamePref.GameState.StartGame:
+			case GamePref.GameState.Ready:
 				#region 小球所在父对象往下移动
 				// The board rises while its y is below 433 + (mMaxRow - 6) * 54, that is, until
 				// the last row, with 54 units per row, has scrolled past. For example, with 12

@@ -3,8 +3,9 @@ using UnityEngine;
 public partial class SpecialTypeShape : MonoBehaviour
 {
 	/// <summary>
-	/// Shape 0: 6 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 3, 4, 5.
+	/// Shape 0: 6 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 3, 4, 5, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType0()
 	{
@@ -23,17 +24,18 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[0].mBallType = new int[]
 		{
 			3, 3, 4, 4, 5, 5, 3, 3, 4, 4, 5,
-			3, 4, 4, 5, 5, 3, 3, 4, 4, 5, 5,
-			4, 4, 5, 5, 3, 3, 4, 4, 5, 5, 3,
 			4, 5, 5, 3, 3, 4, 4, 5, 5, 3, 3,
 			5, 5, 3, 3, 4, 4, 5, 5, 3, 3, 4,
+			3, 4, 4, 5, 5, 3, 3, 4, 4, 5, 5,
+			4, 4, 5, 5, 3, 3, 4, 4, 5, 5, 3,
 			5, 3, 3, 4, 4, 5, 5, 3, 3, 4, 4
 		};
 	}
 
 	/// <summary>
-	/// Shape 1: 7 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 4, 5, 6.
+	/// Shape 1: 7 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 4, 5, 6, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType1()
 	{
@@ -53,18 +55,19 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[1].mBallType = new int[]
 		{
 			4, 4, 5, 5, 6, 6, 4, 4, 5, 5, 6,
-			4, 5, 5, 6, 6, 4, 4, 5, 5, 6, 6,
-			5, 5, 6, 6, 4, 4, 5, 5, 6, 6, 4,
 			5, 6, 6, 4, 4, 5, 5, 6, 6, 4, 4,
 			6, 6, 4, 4, 5, 5, 6, 6, 4, 4, 5,
+			4, 5, 5, 6, 6, 4, 4, 5, 5, 6, 6,
+			5, 5, 6, 6, 4, 4, 5, 5, 6, 6, 4,
 			6, 4, 4, 5, 5, 6, 6, 4, 4, 5, 5,
 			4, 4, 5, 5, 6, 6, 4, 4, 5, 5, 6
 		};
 	}
 
 	/// <summary>
-	/// Shape 2: 8 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 1, 3, 4, 6.
+	/// Shape 2: 8 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 1, 3, 4, 6, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType2()
 	{
@@ -85,19 +88,20 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[2].mBallType = new int[]
 		{
 			1, 1, 3, 3, 4, 4, 6, 6, 1, 1, 3,
-			1, 3, 3, 4, 4, 6, 6, 1, 1, 3, 3,
-			3, 3, 4, 4, 6, 6, 1, 1, 3, 3, 4,
 			3, 4, 4, 6, 6, 1, 1, 3, 3, 4, 4,
 			4, 4, 6, 6, 1, 1, 3, 3, 4, 4, 6,
-			4, 6, 6, 1, 1, 3, 3, 4, 4, 6, 6,
-			6, 6, 1, 1, 3, 3, 4, 4, 6, 6, 1,
+			6, 1, 1, 3, 3, 4, 4, 6, 6, 1, 1,
+			1, 1, 3, 3, 4, 4, 6, 6, 1, 1, 3,
+			3, 4, 4, 6, 6, 1, 1, 3, 3, 4, 4,
+			4, 4, 6, 6, 1, 1, 3, 3, 4, 4, 6,
 			6, 1, 1, 3, 3, 4, 4, 6, 6, 1, 1
 		};
 	}
 
 	/// <summary>
-	/// Shape 3: 9 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 2, 5, 7.
+	/// Shape 3: 9 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 2, 5, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType3()
 	{
@@ -119,20 +123,21 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[3].mBallType = new int[]
 		{
 			0, 0, 2, 2, 5, 5, 7, 7, 0, 0, 2,
-			0, 2, 2, 5, 5, 7, 7, 0, 0, 2, 2,
-			2, 2, 5, 5, 7, 7, 0, 0, 2, 2, 5,
 			2, 5, 5, 7, 7, 0, 0, 2, 2, 5, 5,
 			5, 5, 7, 7, 0, 0, 2, 2, 5, 5, 7,
-			5, 7, 7, 0, 0, 2, 2, 5, 5, 7, 7,
-			7, 7, 0, 0, 2, 2, 5, 5, 7, 7, 0,
+			7, 0, 0, 2, 2, 5, 5, 7, 7, 0, 0,
+			0, 0, 2, 2, 5, 5, 7, 7, 0, 0, 2,
+			2, 5, 5, 7, 7, 0, 0, 2, 2, 5, 5,
+			5, 5, 7, 7, 0, 0, 2, 2, 5, 5, 7,
 			7, 0, 0, 2, 2, 5, 5, 7, 7, 0, 0,
 			0, 0, 2, 2, 5, 5, 7, 7, 0, 0, 2
 		};
 	}
 
 	/// <summary>
-	/// Shape 4: 10 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 1, 2, 4, 5, 6.
+	/// Shape 4: 10 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 1, 2, 4, 5, 6, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType4()
 	{
@@ -155,21 +160,22 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[4].mBallType = new int[]
 		{
 			1, 1, 2, 2, 4, 4, 5, 5, 6, 6, 1,
-			1, 2, 2, 4, 4, 5, 5, 6, 6, 1, 1,
-			2, 2, 4, 4, 5, 5, 6, 6, 1, 1, 2,
 			2, 4, 4, 5, 5, 6, 6, 1, 1, 2, 2,
 			4, 4, 5, 5, 6, 6, 1, 1, 2, 2, 4,
-			4, 5, 5, 6, 6, 1, 1, 2, 2, 4, 4,
-			5, 5, 6, 6, 1, 1, 2, 2, 4, 4, 5,
 			5, 6, 6, 1, 1, 2, 2, 4, 4, 5, 5,
 			6, 6, 1, 1, 2, 2, 4, 4, 5, 5, 6,
+			1, 2, 2, 4, 4, 5, 5, 6, 6, 1, 1,
+			2, 2, 4, 4, 5, 5, 6, 6, 1, 1, 2,
+			4, 5, 5, 6, 6, 1, 1, 2, 2, 4, 4,
+			5, 5, 6, 6, 1, 1, 2, 2, 4, 4, 5,
 			6, 1, 1, 2, 2, 4, 4, 5, 5, 6, 6
 		};
 	}
 
 	/// <summary>
-	/// Shape 5: 11 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 3, 4, 6, 7.
+	/// Shape 5: 11 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 3, 4, 6, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType5()
 	{
@@ -193,22 +199,23 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[5].mBallType = new int[]
 		{
 			0, 0, 3, 3, 4, 4, 6, 6, 7, 7, 0,
-			0, 3, 3, 4, 4, 6, 6, 7, 7, 0, 0,
-			3, 3, 4, 4, 6, 6, 7, 7, 0, 0, 3,
 			3, 4, 4, 6, 6, 7, 7, 0, 0, 3, 3,
 			4, 4, 6, 6, 7, 7, 0, 0, 3, 3, 4,
-			4, 6, 6, 7, 7, 0, 0, 3, 3, 4, 4,
-			6, 6, 7, 7, 0, 0, 3, 3, 4, 4, 6,
 			6, 7, 7, 0, 0, 3, 3, 4, 4, 6, 6,
 			7, 7, 0, 0, 3, 3, 4, 4, 6, 6, 7,
+			0, 3, 3, 4, 4, 6, 6, 7, 7, 0, 0,
+			3, 3, 4, 4, 6, 6, 7, 7, 0, 0, 3,
+			4, 6, 6, 7, 7, 0, 0, 3, 3, 4, 4,
+			6, 6, 7, 7, 0, 0, 3, 3, 4, 4, 6,
 			7, 0, 0, 3, 3, 4, 4, 6, 6, 7, 7,
 			0, 0, 3, 3, 4, 4, 6, 6, 7, 7, 0
 		};
 	}
 
 	/// <summary>
-	/// Shape 10: 14 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 1, 2, 3, 5, 6.
+	/// Shape 10: 14 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 1, 2, 3, 5, 6, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType10()
 	{
@@ -235,25 +242,26 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[10].mBallType = new int[]
 		{
 			1, 1, 2, 2, 3, 3, 5, 5, 6, 6, 1,
-			1, 2, 2, 3, 3, 5, 5, 6, 6, 1, 1,
-			2, 2, 3, 3, 5, 5, 6, 6, 1, 1, 2,
 			2, 3, 3, 5, 5, 6, 6, 1, 1, 2, 2,
 			3, 3, 5, 5, 6, 6, 1, 1, 2, 2, 3,
-			3, 5, 5, 6, 6, 1, 1, 2, 2, 3, 3,
-			5, 5, 6, 6, 1, 1, 2, 2, 3, 3, 5,
 			5, 6, 6, 1, 1, 2, 2, 3, 3, 5, 5,
 			6, 6, 1, 1, 2, 2, 3, 3, 5, 5, 6,
-			6, 1, 1, 2, 2, 3, 3, 5, 5, 6, 6,
-			1, 1, 2, 2, 3, 3, 5, 5, 6, 6, 1,
 			1, 2, 2, 3, 3, 5, 5, 6, 6, 1, 1,
 			2, 2, 3, 3, 5, 5, 6, 6, 1, 1, 2,
-			2, 3, 3, 5, 5, 6, 6, 1, 1, 2, 2
+			3, 5, 5, 6, 6, 1, 1, 2, 2, 3, 3,
+			5, 5, 6, 6, 1, 1, 2, 2, 3, 3, 5,
+			6, 1, 1, 2, 2, 3, 3, 5, 5, 6, 6,
+			1, 1, 2, 2, 3, 3, 5, 5, 6, 6, 1,
+			2, 3, 3, 5, 5, 6, 6, 1, 1, 2, 2,
+			3, 3, 5, 5, 6, 6, 1, 1, 2, 2, 3,
+			5, 6, 6, 1, 1, 2, 2, 3, 3, 5, 5
 		};
 	}
 
 	/// <summary>
-	/// Shape 11: 15 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 2, 4, 5, 7.
+	/// Shape 11: 15 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 2, 4, 5, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType11()
 	{
@@ -281,26 +289,27 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[11].mBallType = new int[]
 		{
 			0, 0, 2, 2, 4, 4, 5, 5, 7, 7, 0,
-			0, 2, 2, 4, 4, 5, 5, 7, 7, 0, 0,
-			2, 2, 4, 4, 5, 5, 7, 7, 0, 0, 2,
 			2, 4, 4, 5, 5, 7, 7, 0, 0, 2, 2,
 			4, 4, 5, 5, 7, 7, 0, 0, 2, 2, 4,
-			4, 5, 5, 7, 7, 0, 0, 2, 2, 4, 4,
-			5, 5, 7, 7, 0, 0, 2, 2, 4, 4, 5,
 			5, 7, 7, 0, 0, 2, 2, 4, 4, 5, 5,
 			7, 7, 0, 0, 2, 2, 4, 4, 5, 5, 7,
-			7, 0, 0, 2, 2, 4, 4, 5, 5, 7, 7,
-			0, 0, 2, 2, 4, 4, 5, 5, 7, 7, 0,
 			0, 2, 2, 4, 4, 5, 5, 7, 7, 0, 0,
 			2, 2, 4, 4, 5, 5, 7, 7, 0, 0, 2,
+			4, 5, 5, 7, 7, 0, 0, 2, 2, 4, 4,
+			5, 5, 7, 7, 0, 0, 2, 2, 4, 4, 5,
+			7, 0, 0, 2, 2, 4, 4, 5, 5, 7, 7,
+			0, 0, 2, 2, 4, 4, 5, 5, 7, 7, 0,
 			2, 4, 4, 5, 5, 7, 7, 0, 0, 2, 2,
-			4, 4, 5, 5, 7, 7, 0, 0, 2, 2, 4
+			4, 4, 5, 5, 7, 7, 0, 0, 2, 2, 4,
+			5, 7, 7, 0, 0, 2, 2, 4, 4, 5, 5,
+			7, 7, 0, 0, 2, 2, 4, 4, 5, 5, 7
 		};
 	}
 
 	/// <summary>
-	/// Shape 14: 16 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 1, 3, 4, 6, 7.
+	/// Shape 14: 16 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 1, 3, 4, 6, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType14()
 	{
@@ -329,27 +338,28 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[14].mBallType = new int[]
 		{
 			1, 1, 3, 3, 4, 4, 6, 6, 7, 7, 1,
-			1, 3, 3, 4, 4, 6, 6, 7, 7, 1, 1,
-			3, 3, 4, 4, 6, 6, 7, 7, 1, 1, 3,
 			3, 4, 4, 6, 6, 7, 7, 1, 1, 3, 3,
 			4, 4, 6, 6, 7, 7, 1, 1, 3, 3, 4,
-			4, 6, 6, 7, 7, 1, 1, 3, 3, 4, 4,
-			6, 6, 7, 7, 1, 1, 3, 3, 4, 4, 6,
 			6, 7, 7, 1, 1, 3, 3, 4, 4, 6, 6,
 			7, 7, 1, 1, 3, 3, 4, 4, 6, 6, 7,
-			7, 1, 1, 3, 3, 4, 4, 6, 6, 7, 7,
-			1, 1, 3, 3, 4, 4, 6, 6, 7, 7, 1,
 			1, 3, 3, 4, 4, 6, 6, 7, 7, 1, 1,
 			3, 3, 4, 4, 6, 6, 7, 7, 1, 1, 3,
+			4, 6, 6, 7, 7, 1, 1, 3, 3, 4, 4,
+			6, 6, 7, 7, 1, 1, 3, 3, 4, 4, 6,
+			7, 1, 1, 3, 3, 4, 4, 6, 6, 7, 7,
+			1, 1, 3, 3, 4, 4, 6, 6, 7, 7, 1,
 			3, 4, 4, 6, 6, 7, 7, 1, 1, 3, 3,
 			4, 4, 6, 6, 7, 7, 1, 1, 3, 3, 4,
-			4, 6, 6, 7, 7, 1, 1, 3, 3, 4, 4
+			6, 7, 7, 1, 1, 3, 3, 4, 4, 6, 6,
+			7, 7, 1, 1, 3, 3, 4, 4, 6, 6, 7,
+			1, 3, 3, 4, 4, 6, 6, 7, 7, 1, 1
 		};
 	}
 
 	/// <summary>
-	/// Shape 21: 20 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 1, 2, 4, 6.
+	/// Shape 21: 20 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 1, 2, 4, 6, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType21()
 	{
@@ -382,31 +392,32 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[21].mBallType = new int[]
 		{
 			0, 0, 1, 1, 2, 2, 4, 4, 6, 6, 0,
-			0, 1, 1, 2, 2, 4, 4, 6, 6, 0, 0,
-			1, 1, 2, 2, 4, 4, 6, 6, 0, 0, 1,
 			1, 2, 2, 4, 4, 6, 6, 0, 0, 1, 1,
 			2, 2, 4, 4, 6, 6, 0, 0, 1, 1, 2,
-			2, 4, 4, 6, 6, 0, 0, 1, 1, 2, 2,
-			4, 4, 6, 6, 0, 0, 1, 1, 2, 2, 4,
 			4, 6, 6, 0, 0, 1, 1, 2, 2, 4, 4,
 			6, 6, 0, 0, 1, 1, 2, 2, 4, 4, 6,
+			0, 1, 1, 2, 2, 4, 4, 6, 6, 0, 0,
+			1, 1, 2, 2, 4, 4, 6, 6, 0, 0, 1,
+			2, 4, 4, 6, 6, 0, 0, 1, 1, 2, 2,
+			4, 4, 6, 6, 0, 0, 1, 1, 2, 2, 4,
 			6, 0, 0, 1, 1, 2, 2, 4, 4, 6, 6,
 			0, 0, 1, 1, 2, 2, 4, 4, 6, 6, 0,
-			0, 1, 1, 2, 2, 4, 4, 6, 6, 0, 0,
-			1, 1, 2, 2, 4, 4, 6, 6, 0, 0, 1,
 			1, 2, 2, 4, 4, 6, 6, 0, 0, 1, 1,
 			2, 2, 4, 4, 6, 6, 0, 0, 1, 1, 2,
-			2, 4, 4, 6, 6, 0, 0, 1, 1, 2, 2,
-			4, 4, 6, 6, 0, 0, 1, 1, 2, 2, 4,
 			4, 6, 6, 0, 0, 1, 1, 2, 2, 4, 4,
 			6, 6, 0, 0, 1, 1, 2, 2, 4, 4, 6,
+			0, 1, 1, 2, 2, 4, 4, 6, 6, 0, 0,
+			1, 1, 2, 2, 4, 4, 6, 6, 0, 0, 1,
+			2, 4, 4, 6, 6, 0, 0, 1, 1, 2, 2,
+			4, 4, 6, 6, 0, 0, 1, 1, 2, 2, 4,
 			6, 0, 0, 1, 1, 2, 2, 4, 4, 6, 6
 		};
 	}
 
 	/// <summary>
-	/// Shape 22: 20 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 2, 3, 5, 6, 7.
+	/// Shape 22: 20 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 2, 3, 5, 6, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType22()
 	{
@@ -439,31 +450,32 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[22].mBallType = new int[]
 		{
 			2, 2, 3, 3, 5, 5, 6, 6, 7, 7, 2,
-			2, 3, 3, 5, 5, 6, 6, 7, 7, 2, 2,
-			3, 3, 5, 5, 6, 6, 7, 7, 2, 2, 3,
 			3, 5, 5, 6, 6, 7, 7, 2, 2, 3, 3,
 			5, 5, 6, 6, 7, 7, 2, 2, 3, 3, 5,
-			5, 6, 6, 7, 7, 2, 2, 3, 3, 5, 5,
-			6, 6, 7, 7, 2, 2, 3, 3, 5, 5, 6,
 			6, 7, 7, 2, 2, 3, 3, 5, 5, 6, 6,
 			7, 7, 2, 2, 3, 3, 5, 5, 6, 6, 7,
+			2, 3, 3, 5, 5, 6, 6, 7, 7, 2, 2,
+			3, 3, 5, 5, 6, 6, 7, 7, 2, 2, 3,
+			5, 6, 6, 7, 7, 2, 2, 3, 3, 5, 5,
+			6, 6, 7, 7, 2, 2, 3, 3, 5, 5, 6,
 			7, 2, 2, 3, 3, 5, 5, 6, 6, 7, 7,
 			2, 2, 3, 3, 5, 5, 6, 6, 7, 7, 2,
-			2, 3, 3, 5, 5, 6, 6, 7, 7, 2, 2,
-			3, 3, 5, 5, 6, 6, 7, 7, 2, 2, 3,
 			3, 5, 5, 6, 6, 7, 7, 2, 2, 3, 3,
 			5, 5, 6, 6, 7, 7, 2, 2, 3, 3, 5,
-			5, 6, 6, 7, 7, 2, 2, 3, 3, 5, 5,
-			6, 6, 7, 7, 2, 2, 3, 3, 5, 5, 6,
 			6, 7, 7, 2, 2, 3, 3, 5, 5, 6, 6,
 			7, 7, 2, 2, 3, 3, 5, 5, 6, 6, 7,
+			2, 3, 3, 5, 5, 6, 6, 7, 7, 2, 2,
+			3, 3, 5, 5, 6, 6, 7, 7, 2, 2, 3,
+			5, 6, 6, 7, 7, 2, 2, 3, 3, 5, 5,
+			6, 6, 7, 7, 2, 2, 3, 3, 5, 5, 6,
 			7, 2, 2, 3, 3, 5, 5, 6, 6, 7, 7
 		};
 	}
 
 	/// <summary>
-	/// Shape 26: 22 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 1, 3, 4, 5, 7.
+	/// Shape 26: 22 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 1, 3, 4, 5, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType26()
 	{
@@ -498,33 +510,34 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[26].mBallType = new int[]
 		{
 			0, 0, 1, 1, 3, 3, 4, 4, 5, 5, 7,
-			0, 1, 1, 3, 3, 4, 4, 5, 5, 7, 7,
-			1, 1, 3, 3, 4, 4, 5, 5, 7, 7, 0,
 			1, 3, 3, 4, 4, 5, 5, 7, 7, 0, 0,
 			3, 3, 4, 4, 5, 5, 7, 7, 0, 0, 1,
-			3, 4, 4, 5, 5, 7, 7, 0, 0, 1, 1,
-			4, 4, 5, 5, 7, 7, 0, 0, 1, 1, 3,
 			4, 5, 5, 7, 7, 0, 0, 1, 1, 3, 3,
 			5, 5, 7, 7, 0, 0, 1, 1, 3, 3, 4,
-			5, 7, 7, 0, 0, 1, 1, 3, 3, 4, 4,
-			7, 7, 0, 0, 1, 1, 3, 3, 4, 4, 5,
 			7, 0, 0, 1, 1, 3, 3, 4, 4, 5, 5,
 			0, 0, 1, 1, 3, 3, 4, 4, 5, 5, 7,
-			0, 1, 1, 3, 3, 4, 4, 5, 5, 7, 7,
-			1, 1, 3, 3, 4, 4, 5, 5, 7, 7, 0,
 			1, 3, 3, 4, 4, 5, 5, 7, 7, 0, 0,
 			3, 3, 4, 4, 5, 5, 7, 7, 0, 0, 1,
-			3, 4, 4, 5, 5, 7, 7, 0, 0, 1, 1,
-			4, 4, 5, 5, 7, 7, 0, 0, 1, 1, 3,
 			4, 5, 5, 7, 7, 0, 0, 1, 1, 3, 3,
 			5, 5, 7, 7, 0, 0, 1, 1, 3, 3, 4,
-			5, 7, 7, 0, 0, 1, 1, 3, 3, 4, 4
+			7, 0, 0, 1, 1, 3, 3, 4, 4, 5, 5,
+			0, 0, 1, 1, 3, 3, 4, 4, 5, 5, 7,
+			1, 3, 3, 4, 4, 5, 5, 7, 7, 0, 0,
+			3, 3, 4, 4, 5, 5, 7, 7, 0, 0, 1,
+			4, 5, 5, 7, 7, 0, 0, 1, 1, 3, 3,
+			5, 5, 7, 7, 0, 0, 1, 1, 3, 3, 4,
+			7, 0, 0, 1, 1, 3, 3, 4, 4, 5, 5,
+			0, 0, 1, 1, 3, 3, 4, 4, 5, 5, 7,
+			1, 3, 3, 4, 4, 5, 5, 7, 7, 0, 0,
+			3, 3, 4, 4, 5, 5, 7, 7, 0, 0, 1,
+			4, 5, 5, 7, 7, 0, 0, 1, 1, 3, 3
 		};
 	}
 
 	/// <summary>
-	/// Shape 27: 22 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 1, 2, 4, 5, 6, 7.
+	/// Shape 27: 22 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 1, 2, 4, 5, 6, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType27()
 	{
@@ -559,33 +572,34 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[27].mBallType = new int[]
 		{
 			1, 1, 2, 2, 4, 4, 5, 5, 6, 6, 7,
-			1, 2, 2, 4, 4, 5, 5, 6, 6, 7, 7,
-			2, 2, 4, 4, 5, 5, 6, 6, 7, 7, 1,
 			2, 4, 4, 5, 5, 6, 6, 7, 7, 1, 1,
 			4, 4, 5, 5, 6, 6, 7, 7, 1, 1, 2,
-			4, 5, 5, 6, 6, 7, 7, 1, 1, 2, 2,
-			5, 5, 6, 6, 7, 7, 1, 1, 2, 2, 4,
 			5, 6, 6, 7, 7, 1, 1, 2, 2, 4, 4,
 			6, 6, 7, 7, 1, 1, 2, 2, 4, 4, 5,
-			6, 7, 7, 1, 1, 2, 2, 4, 4, 5, 5,
-			7, 7, 1, 1, 2, 2, 4, 4, 5, 5, 6,
 			7, 1, 1, 2, 2, 4, 4, 5, 5, 6, 6,
 			1, 1, 2, 2, 4, 4, 5, 5, 6, 6, 7,
-			1, 2, 2, 4, 4, 5, 5, 6, 6, 7, 7,
-			2, 2, 4, 4, 5, 5, 6, 6, 7, 7, 1,
 			2, 4, 4, 5, 5, 6, 6, 7, 7, 1, 1,
 			4, 4, 5, 5, 6, 6, 7, 7, 1, 1, 2,
-			4, 5, 5, 6, 6, 7, 7, 1, 1, 2, 2,
-			5, 5, 6, 6, 7, 7, 1, 1, 2, 2, 4,
 			5, 6, 6, 7, 7, 1, 1, 2, 2, 4, 4,
 			6, 6, 7, 7, 1, 1, 2, 2, 4, 4, 5,
-			6, 7, 7, 1, 1, 2, 2, 4, 4, 5, 5
+			7, 1, 1, 2, 2, 4, 4, 5, 5, 6, 6,
+			1, 1, 2, 2, 4, 4, 5, 5, 6, 6, 7,
+			2, 4, 4, 5, 5, 6, 6, 7, 7, 1, 1,
+			4, 4, 5, 5, 6, 6, 7, 7, 1, 1, 2,
+			5, 6, 6, 7, 7, 1, 1, 2, 2, 4, 4,
+			6, 6, 7, 7, 1, 1, 2, 2, 4, 4, 5,
+			7, 1, 1, 2, 2, 4, 4, 5, 5, 6, 6,
+			1, 1, 2, 2, 4, 4, 5, 5, 6, 6, 7,
+			2, 4, 4, 5, 5, 6, 6, 7, 7, 1, 1,
+			4, 4, 5, 5, 6, 6, 7, 7, 1, 1, 2,
+			5, 6, 6, 7, 7, 1, 1, 2, 2, 4, 4
 		};
 	}
 
 	/// <summary>
-	/// Shape 29: 24 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 2, 3, 4, 6, 7.
+	/// Shape 29: 24 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 2, 3, 4, 6, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType29()
 	{
@@ -622,35 +636,36 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[29].mBallType = new int[]
 		{
 			0, 0, 2, 2, 3, 3, 4, 4, 6, 6, 7,
-			0, 2, 2, 3, 3, 4, 4, 6, 6, 7, 7,
-			2, 2, 3, 3, 4, 4, 6, 6, 7, 7, 0,
 			2, 3, 3, 4, 4, 6, 6, 7, 7, 0, 0,
 			3, 3, 4, 4, 6, 6, 7, 7, 0, 0, 2,
-			3, 4, 4, 6, 6, 7, 7, 0, 0, 2, 2,
-			4, 4, 6, 6, 7, 7, 0, 0, 2, 2, 3,
 			4, 6, 6, 7, 7, 0, 0, 2, 2, 3, 3,
 			6, 6, 7, 7, 0, 0, 2, 2, 3, 3, 4,
-			6, 7, 7, 0, 0, 2, 2, 3, 3, 4, 4,
-			7, 7, 0, 0, 2, 2, 3, 3, 4, 4, 6,
 			7, 0, 0, 2, 2, 3, 3, 4, 4, 6, 6,
 			0, 0, 2, 2, 3, 3, 4, 4, 6, 6, 7,
-			0, 2, 2, 3, 3, 4, 4, 6, 6, 7, 7,
-			2, 2, 3, 3, 4, 4, 6, 6, 7, 7, 0,
 			2, 3, 3, 4, 4, 6, 6, 7, 7, 0, 0,
 			3, 3, 4, 4, 6, 6, 7, 7, 0, 0, 2,
-			3, 4, 4, 6, 6, 7, 7, 0, 0, 2, 2,
-			4, 4, 6, 6, 7, 7, 0, 0, 2, 2, 3,
 			4, 6, 6, 7, 7, 0, 0, 2, 2, 3, 3,
 			6, 6, 7, 7, 0, 0, 2, 2, 3, 3, 4,
-			6, 7, 7, 0, 0, 2, 2, 3, 3, 4, 4,
-			7, 7, 0, 0, 2, 2, 3, 3, 4, 4, 6,
+			7, 0, 0, 2, 2, 3, 3, 4, 4, 6, 6,
+			0, 0, 2, 2, 3, 3, 4, 4, 6, 6, 7,
+			2, 3, 3, 4, 4, 6, 6, 7, 7, 0, 0,
+			3, 3, 4, 4, 6, 6, 7, 7, 0, 0, 2,
+			4, 6, 6, 7, 7, 0, 0, 2, 2, 3, 3,
+			6, 6, 7, 7, 0, 0, 2, 2, 3, 3, 4,
+			7, 0, 0, 2, 2, 3, 3, 4, 4, 6, 6,
+			0, 0, 2, 2, 3, 3, 4, 4, 6, 6, 7,
+			2, 3, 3, 4, 4, 6, 6, 7, 7, 0, 0,
+			3, 3, 4, 4, 6, 6, 7, 7, 0, 0, 2,
+			4, 6, 6, 7, 7, 0, 0, 2, 2, 3, 3,
+			6, 6, 7, 7, 0, 0, 2, 2, 3, 3, 4,
 			7, 0, 0, 2, 2, 3, 3, 4, 4, 6, 6
 		};
 	}
 
 	/// <summary>
-	/// Shape 30: 24 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 1, 2, 3, 5, 6.
+	/// Shape 30: 24 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 1, 2, 3, 5, 6, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType30()
 	{
@@ -687,35 +702,36 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[30].mBallType = new int[]
 		{
 			0, 0, 1, 1, 2, 2, 3, 3, 5, 5, 6,
-			0, 1, 1, 2, 2, 3, 3, 5, 5, 6, 6,
-			1, 1, 2, 2, 3, 3, 5, 5, 6, 6, 0,
 			1, 2, 2, 3, 3, 5, 5, 6, 6, 0, 0,
 			2, 2, 3, 3, 5, 5, 6, 6, 0, 0, 1,
-			2, 3, 3, 5, 5, 6, 6, 0, 0, 1, 1,
-			3, 3, 5, 5, 6, 6, 0, 0, 1, 1, 2,
 			3, 5, 5, 6, 6, 0, 0, 1, 1, 2, 2,
 			5, 5, 6, 6, 0, 0, 1, 1, 2, 2, 3,
-			5, 6, 6, 0, 0, 1, 1, 2, 2, 3, 3,
-			6, 6, 0, 0, 1, 1, 2, 2, 3, 3, 5,
 			6, 0, 0, 1, 1, 2, 2, 3, 3, 5, 5,
 			0, 0, 1, 1, 2, 2, 3, 3, 5, 5, 6,
-			0, 1, 1, 2, 2, 3, 3, 5, 5, 6, 6,
-			1, 1, 2, 2, 3, 3, 5, 5, 6, 6, 0,
 			1, 2, 2, 3, 3, 5, 5, 6, 6, 0, 0,
 			2, 2, 3, 3, 5, 5, 6, 6, 0, 0, 1,
-			2, 3, 3, 5, 5, 6, 6, 0, 0, 1, 1,
-			3, 3, 5, 5, 6, 6, 0, 0, 1, 1, 2,
 			3, 5, 5, 6, 6, 0, 0, 1, 1, 2, 2,
 			5, 5, 6, 6, 0, 0, 1, 1, 2, 2, 3,
-			5, 6, 6, 0, 0, 1, 1, 2, 2, 3, 3,
-			6, 6, 0, 0, 1, 1, 2, 2, 3, 3, 5,
+			6, 0, 0, 1, 1, 2, 2, 3, 3, 5, 5,
+			0, 0, 1, 1, 2, 2, 3, 3, 5, 5, 6,
+			1, 2, 2, 3, 3, 5, 5, 6, 6, 0, 0,
+			2, 2, 3, 3, 5, 5, 6, 6, 0, 0, 1,
+			3, 5, 5, 6, 6, 0, 0, 1, 1, 2, 2,
+			5, 5, 6, 6, 0, 0, 1, 1, 2, 2, 3,
+			6, 0, 0, 1, 1, 2, 2, 3, 3, 5, 5,
+			0, 0, 1, 1, 2, 2, 3, 3, 5, 5, 6,
+			1, 2, 2, 3, 3, 5, 5, 6, 6, 0, 0,
+			2, 2, 3, 3, 5, 5, 6, 6, 0, 0, 1,
+			3, 5, 5, 6, 6, 0, 0, 1, 1, 2, 2,
+			5, 5, 6, 6, 0, 0, 1, 1, 2, 2, 3,
 			6, 0, 0, 1, 1, 2, 2, 3, 3, 5, 5
 		};
 	}
 
 	/// <summary>
-	/// Shape 32: 26 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 1, 2, 4, 5, 6.
+	/// Shape 32: 26 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 1, 2, 4, 5, 6, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType32()
 	{
@@ -754,37 +770,38 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[32].mBallType = new int[]
 		{
 			0, 0, 1, 1, 2, 2, 4, 4, 5, 5, 6,
-			0, 1, 1, 2, 2, 4, 4, 5, 5, 6, 6,
-			1, 1, 2, 2, 4, 4, 5, 5, 6, 6, 0,
 			1, 2, 2, 4, 4, 5, 5, 6, 6, 0, 0,
 			2, 2, 4, 4, 5, 5, 6, 6, 0, 0, 1,
-			2, 4, 4, 5, 5, 6, 6, 0, 0, 1, 1,
-			4, 4, 5, 5, 6, 6, 0, 0, 1, 1, 2,
 			4, 5, 5, 6, 6, 0, 0, 1, 1, 2, 2,
 			5, 5, 6, 6, 0, 0, 1, 1, 2, 2, 4,
-			5, 6, 6, 0, 0, 1, 1, 2, 2, 4, 4,
-			6, 6, 0, 0, 1, 1, 2, 2, 4, 4, 5,
 			6, 0, 0, 1, 1, 2, 2, 4, 4, 5, 5,
 			0, 0, 1, 1, 2, 2, 4, 4, 5, 5, 6,
-			0, 1, 1, 2, 2, 4, 4, 5, 5, 6, 6,
-			1, 1, 2, 2, 4, 4, 5, 5, 6, 6, 0,
 			1, 2, 2, 4, 4, 5, 5, 6, 6, 0, 0,
 			2, 2, 4, 4, 5, 5, 6, 6, 0, 0, 1,
-			2, 4, 4, 5, 5, 6, 6, 0, 0, 1, 1,
-			4, 4, 5, 5, 6, 6, 0, 0, 1, 1, 2,
 			4, 5, 5, 6, 6, 0, 0, 1, 1, 2, 2,
 			5, 5, 6, 6, 0, 0, 1, 1, 2, 2, 4,
-			5, 6, 6, 0, 0, 1, 1, 2, 2, 4, 4,
-			6, 6, 0, 0, 1, 1, 2, 2, 4, 4, 5,
 			6, 0, 0, 1, 1, 2, 2, 4, 4, 5, 5,
 			0, 0, 1, 1, 2, 2, 4, 4, 5, 5, 6,
-			0, 1, 1, 2, 2, 4, 4, 5, 5, 6, 6
+			1, 2, 2, 4, 4, 5, 5, 6, 6, 0, 0,
+			2, 2, 4, 4, 5, 5, 6, 6, 0, 0, 1,
+			4, 5, 5, 6, 6, 0, 0, 1, 1, 2, 2,
+			5, 5, 6, 6, 0, 0, 1, 1, 2, 2, 4,
+			6, 0, 0, 1, 1, 2, 2, 4, 4, 5, 5,
+			0, 0, 1, 1, 2, 2, 4, 4, 5, 5, 6,
+			1, 2, 2, 4, 4, 5, 5, 6, 6, 0, 0,
+			2, 2, 4, 4, 5, 5, 6, 6, 0, 0, 1,
+			4, 5, 5, 6, 6, 0, 0, 1, 1, 2, 2,
+			5, 5, 6, 6, 0, 0, 1, 1, 2, 2, 4,
+			6, 0, 0, 1, 1, 2, 2, 4, 4, 5, 5,
+			0, 0, 1, 1, 2, 2, 4, 4, 5, 5, 6,
+			1, 2, 2, 4, 4, 5, 5, 6, 6, 0, 0
 		};
 	}
 
 	/// <summary>
-	/// Shape 33: 26 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 1, 2, 3, 4, 6, 7.
+	/// Shape 33: 26 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 1, 2, 3, 4, 6, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType33()
 	{
@@ -823,37 +840,38 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[33].mBallType = new int[]
 		{
 			1, 1, 2, 2, 3, 3, 4, 4, 6, 6, 7,
-			1, 2, 2, 3, 3, 4, 4, 6, 6, 7, 7,
-			2, 2, 3, 3, 4, 4, 6, 6, 7, 7, 1,
 			2, 3, 3, 4, 4, 6, 6, 7, 7, 1, 1,
 			3, 3, 4, 4, 6, 6, 7, 7, 1, 1, 2,
-			3, 4, 4, 6, 6, 7, 7, 1, 1, 2, 2,
-			4, 4, 6, 6, 7, 7, 1, 1, 2, 2, 3,
 			4, 6, 6, 7, 7, 1, 1, 2, 2, 3, 3,
 			6, 6, 7, 7, 1, 1, 2, 2, 3, 3, 4,
-			6, 7, 7, 1, 1, 2, 2, 3, 3, 4, 4,
-			7, 7, 1, 1, 2, 2, 3, 3, 4, 4, 6,
 			7, 1, 1, 2, 2, 3, 3, 4, 4, 6, 6,
 			1, 1, 2, 2, 3, 3, 4, 4, 6, 6, 7,
-			1, 2, 2, 3, 3, 4, 4, 6, 6, 7, 7,
-			2, 2, 3, 3, 4, 4, 6, 6, 7, 7, 1,
 			2, 3, 3, 4, 4, 6, 6, 7, 7, 1, 1,
 			3, 3, 4, 4, 6, 6, 7, 7, 1, 1, 2,
-			3, 4, 4, 6, 6, 7, 7, 1, 1, 2, 2,
-			4, 4, 6, 6, 7, 7, 1, 1, 2, 2, 3,
 			4, 6, 6, 7, 7, 1, 1, 2, 2, 3, 3,
 			6, 6, 7, 7, 1, 1, 2, 2, 3, 3, 4,
-			6, 7, 7, 1, 1, 2, 2, 3, 3, 4, 4,
-			7, 7, 1, 1, 2, 2, 3, 3, 4, 4, 6,
 			7, 1, 1, 2, 2, 3, 3, 4, 4, 6, 6,
 			1, 1, 2, 2, 3, 3, 4, 4, 6, 6, 7,
-			1, 2, 2, 3, 3, 4, 4, 6, 6, 7, 7
+			2, 3, 3, 4, 4, 6, 6, 7, 7, 1, 1,
+			3, 3, 4, 4, 6, 6, 7, 7, 1, 1, 2,
+			4, 6, 6, 7, 7, 1, 1, 2, 2, 3, 3,
+			6, 6, 7, 7, 1, 1, 2, 2, 3, 3, 4,
+			7, 1, 1, 2, 2, 3, 3, 4, 4, 6, 6,
+			1, 1, 2, 2, 3, 3, 4, 4, 6, 6, 7,
+			2, 3, 3, 4, 4, 6, 6, 7, 7, 1, 1,
+			3, 3, 4, 4, 6, 6, 7, 7, 1, 1, 2,
+			4, 6, 6, 7, 7, 1, 1, 2, 2, 3, 3,
+			6, 6, 7, 7, 1, 1, 2, 2, 3, 3, 4,
+			7, 1, 1, 2, 2, 3, 3, 4, 4, 6, 6,
+			1, 1, 2, 2, 3, 3, 4, 4, 6, 6, 7,
+			2, 3, 3, 4, 4, 6, 6, 7, 7, 1, 1
 		};
 	}
 
 	/// <summary>
-	/// Shape 34: 26 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11, coloured
-	/// in blocks of two columns by two rows that cycle through codes 0, 2, 3, 5, 6, 7.
+	/// Shape 34: 26 full rows, even rows in columns 0 to 10 and odd rows in columns 1 to 11. Each row
+	/// is coloured in pairs of columns cycling through codes 0, 2, 3, 5, 6, 7, one code further on
+	/// every row, so a pair touches no other ball of its colour.
 	/// </summary>
 	private void SetType34()
 	{
@@ -892,31 +910,31 @@ public partial class SpecialTypeShape : MonoBehaviour
 		mShapeTypes[34].mBallType = new int[]
 		{
 			0, 0, 2, 2, 3, 3, 5, 5, 6, 6, 7,
-			0, 2, 2, 3, 3, 5, 5, 6, 6, 7, 7,
-			2, 2, 3, 3, 5, 5, 6, 6, 7, 7, 0,
 			2, 3, 3, 5, 5, 6, 6, 7, 7, 0, 0,
 			3, 3, 5, 5, 6, 6, 7, 7, 0, 0, 2,
-			3, 5, 5, 6, 6, 7, 7, 0, 0, 2, 2,
-			5, 5, 6, 6, 7, 7, 0, 0, 2, 2, 3,
 			5, 6, 6, 7, 7, 0, 0, 2, 2, 3, 3,
 			6, 6, 7, 7, 0, 0, 2, 2, 3, 3, 5,
-			6, 7, 7, 0, 0, 2, 2, 3, 3, 5, 5,
-			7, 7, 0, 0, 2, 2, 3, 3, 5, 5, 6,
 			7, 0, 0, 2, 2, 3, 3, 5, 5, 6, 6,
 			0, 0, 2, 2, 3, 3, 5, 5, 6, 6, 7,
-			0, 2, 2, 3, 3, 5, 5, 6, 6, 7, 7,
-			2, 2, 3, 3, 5, 5, 6, 6, 7, 7, 0,
 			2, 3, 3, 5, 5, 6, 6, 7, 7, 0, 0,
 			3, 3, 5, 5, 6, 6, 7, 7, 0, 0, 2,
-			3, 5, 5, 6, 6, 7, 7, 0, 0, 2, 2,
-			5, 5, 6, 6, 7, 7, 0, 0, 2, 2, 3,
 			5, 6, 6, 7, 7, 0, 0, 2, 2, 3, 3,
 			6, 6, 7, 7, 0, 0, 2, 2, 3, 3, 5,
-			6, 7, 7, 0, 0, 2, 2, 3, 3, 5, 5,
-			7, 7, 0, 0, 2, 2, 3, 3, 5, 5, 6,
 			7, 0, 0, 2, 2, 3, 3, 5, 5, 6, 6,
 			0, 0, 2, 2, 3, 3, 5, 5, 6, 6, 7,
-			0, 2, 2, 3, 3, 5, 5, 6, 6, 7, 7
+			2, 3, 3, 5, 5, 6, 6, 7, 7, 0, 0,
+			3, 3, 5, 5, 6, 6, 7, 7, 0, 0, 2,
+			5, 6, 6, 7, 7, 0, 0, 2, 2, 3, 3,
+			6, 6, 7, 7, 0, 0, 2, 2, 3, 3, 5,
+			7, 0, 0, 2, 2, 3, 3, 5, 5, 6, 6,
+			0, 0, 2, 2, 3, 3, 5, 5, 6, 6, 7,
+			2, 3, 3, 5, 5, 6, 6, 7, 7, 0, 0,
+			3, 3, 5, 5, 6, 6, 7, 7, 0, 0, 2,
+			5, 6, 6, 7, 7, 0, 0, 2, 2, 3, 3,
+			6, 6, 7, 7, 0, 0, 2, 2, 3, 3, 5,
+			7, 0, 0, 2, 2, 3, 3, 5, 5, 6, 6,
+			0, 0, 2, 2, 3, 3, 5, 5, 6, 6, 7,
+			2, 3, 3, 5, 5, 6, 6, 7, 7, 0, 0
 		};
 	}
 }

@@ -76,7 +76,7 @@ namespace DD
 			StringBuilder text = new StringBuilder();
 			foreach (KeyValuePair<string, string> pair in mValues)
 				text.Append(pair.Key).Append('=').Append(pair.Value).Append('\n');
-			File.WriteAllText(path, text.ToString(), Encoding.UTF8);
+			File.WriteAllText(path, text.ToString(), new UTF8Encoding(false));
 		}
 	}
 }

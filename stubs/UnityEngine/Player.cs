@@ -136,7 +136,7 @@ namespace UnityEngine
                 text.Append(type).Append(' ').Append(pair.Key).Append('=')
                     .Append(Convert.ToString(pair.Value, CultureInfo.InvariantCulture)).Append('\n');
             }
-            File.WriteAllText(FilePath, text.ToString(), Encoding.UTF8);
+            File.WriteAllText(FilePath, text.ToString(), new UTF8Encoding(false));
         }
     }
 
