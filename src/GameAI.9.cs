@@ -4,8 +4,8 @@ public partial class GameAI : MonoBehaviour
 {
 	/// <summary>
 	/// Places a fixed layout: aPosition[i] holds (row, column) for the ball whose prefab index is
-	/// aBallTypes[i]. aPosition must be at least as long as aBallTypes, and every row and column
-	/// must index mBallfo.
+	/// aBallTypes[i]. aBallTypes must be at least as long as aPosition (codes past the last
+	/// position are not used), and every row and column must index mBallfo.
 	/// </summary>
 	private void CrateBallBySpecialTypeShape(Vector2[] aPosition, int[] aBallTypes)
 	{
@@ -16,7 +16,7 @@ public partial class GameAI : MonoBehaviour
 			// so mIsCreateFirstPosition picks which rows of the staggered board are indented.
 			if(GamePref.sInstance.mIsCreateFirstPosition)
 			{
-				for(int i = 0; i < aBallTypes.Length; i++)
+				for(int i = 0; i < aPosition.Length; i++)
 				{
 					int aX = (int)aPosition[i].x;
 					int aY = (int)aPosition[i].y;
@@ -103,7 +103,7 @@ public partial class GameAI : MonoBehaviour
 			}
 			else
 			{
-				for(int i = 0; i < aBallTypes.Length; i++)
+				for(int i = 0; i < aPosition.Length; i++)
 				{
 					int aX = (int)aPosition[i].x;
 					int aY = (int)aPosition[i].y;
