@@ -8,18 +8,11 @@ namespace DD
 	/// </summary>
 	public static class DDLoadLevel
 	{
-		static string sPendingRoot;
-		static float sPendingTime = -1f;
-
 		/// <summary>
-		/// Replaces every loaded scene; a second request for the same scene in the same frame is ignored.
+		/// Replaces every loaded scene.
 		/// </summary>
 		public static void LoadRoot(string aSceneName)
 		{
-			if (sPendingRoot == aSceneName && sPendingTime == Time.time)
-				return;
-			sPendingRoot = aSceneName;
-			sPendingTime = Time.time;
 			SceneManager.LoadScene(aSceneName, LoadSceneMode.Single);
 		}
 
