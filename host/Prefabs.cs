@@ -78,16 +78,16 @@ static class Prefabs
 
     static void Resource(string path, System.Func<GameObject> build) => Runtime.AddResource(path, Runtime.Asset(build));
 
-    /// <summary>Ten skins, each a renderer child (skin 0 shown); a child trigger; 19 materials.</summary>
+    /// <summary>A renderer for the ball, ten skins shown over it, a child trigger, 19 materials.</summary>
     static GameObject ColourBall(string colour)
     {
-        GameObject ball = Make.Obj("Ball" + colour, null, 0, 0, typeof(CircleCollider2D), typeof(Ball), typeof(BallController));
+        GameObject ball = Make.Obj("Ball" + colour, null, 0, 0, typeof(Renderer), typeof(CircleCollider2D), typeof(Ball), typeof(BallController));
         ball.GetComponent<CircleCollider2D>().radius = BallRadius;
         GameObject[] skins = new GameObject[10];
         for (int i = 0; i < skins.Length; i++)
         {
             skins[i] = Make.Obj("Skin" + i, ball.transform, 0, 0, typeof(Renderer));
-            skins[i].SetActive(i == 0);
+            skins[i].SetActive(false);
         }
         GameObject trigger = Make.Obj("ChildTrigger", ball.transform, 0, 0, typeof(CircleCollider2D));
         trigger.GetComponent<CircleCollider2D>().radius = BallRadius;

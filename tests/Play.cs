@@ -49,6 +49,35 @@ static class Play
         }
     }
 
+    static readonly string[] Codes = { "rr", "rb", "rg", "Or", "Re", "Ye", "Cy", "Gy", "Bl", "Gr", "Pu" };
+
+    /// <summary>Writes Level/level_0 in the data folder: rows as `show` prints them, two letters a cell.</summary>
+    public static void LevelFile(int level, params string[] rows)
+    {
+        System.Text.StringBuilder text = new System.Text.StringBuilder();
+        int n = 0;
+        for (int x = 0; x < rows.Length; x++)
+        {
+            string[] cells = rows[x].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            for (int y = 0; y < cells.Length; y++)
+            {
+                if (cells[y] == "..") continue;
+                text.Append($"mBallType{n}={Array.IndexOf(Codes, cells[y])}\nmBallPosition{n}={x},{y}\n");
+                n++;
+            }
+        }
+        text.Append($"mBallCount={n}\nmMaxRow={rows.Length}\n");
+        File.WriteAllText(Path.Combine(Data, "Level", level + "_0.txt"), text.ToString());
+    }
+
+    /// <summary>Swaps the waiting ball until it has the colour.</summary>
+    public static void LaunchColour(GamePref.BallType type)
+    {
+        for (int i = 0; i < 30 && LaunchBall.GetComponent<Ball>().mBallType != type; i++)
+            Do("click GameSceneRegenerateLaunchBallButton");
+        Assert.Equal(type, LaunchBall.GetComponent<Ball>().mBallType);
+    }
+
     public static void Do(params string[] lines)
     {
         foreach (string line in lines) GameHost.Execute(line);
