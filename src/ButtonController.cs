@@ -818,7 +818,7 @@ public class ButtonController : MonoBehaviour
 
     void BackHome()
     {
-        DDLoadLevel.LoadRoot("main");
+        DDLoadLevel.LoadRoot("Main");
     }
 
     /// <summary>
