@@ -71,14 +71,13 @@ public static class GameHost
     /// <summary>Presses the named button if it is active, enabled and interactable in a loaded scene.</summary>
     public static bool Click(string name)
     {
-        GameObject go = GameObject.Find(name);
-        Button button = go != null ? go.GetComponent<Button>() : null;
-        if (button == null || !button.enabled || !button.interactable)
+        Button button = Buttons().Find(b => b.gameObject.name == name);
+        if (button == null)
         {
             Runtime.Out.WriteLine("no button to press: " + name);
             return false;
         }
-        EventSystem.current.SetSelectedGameObject(go);
+        EventSystem.current.SetSelectedGameObject(button.gameObject);
         try { button.onClick.Invoke(); }
         catch (Exception e) { Debug.LogException(e); }
         return true;

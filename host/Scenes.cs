@@ -46,6 +46,7 @@ static class Scenes
         Make.Button("MainSceneShareButton", canvas, -200, -400, bc.OnShareButtonClick);
         Make.Button("MainSceneAppStoreButton", canvas, 0, -400, bc.OnAppStoreButtonClick);
         Make.Button("MainSceneCommentsButton", canvas, 200, -400, bc.OnCommentsButtonClick);
+        Make.Button("MainSceneCleanADButton", canvas, 0, -500, bc.OnCleanADButtonClick);
     }
 
     static void ReStartLevel()

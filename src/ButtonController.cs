@@ -686,6 +686,7 @@ public class ButtonController : MonoBehaviour
         // This runs for every skin button, including when nothing was bought or selected. The skin
         // event and SkinAI.Init refresh the balls and the skin screen from the updated prefs.
         GamePool.SpawnPlayAudio_购买皮肤成功的声音(g.GetComponent<Transform>());
+        GamePref.sInstance.mIsChangeSkin = true;
         DDEvent.SendEvent(GameEventType.ChangeBallSkin_修改小球的皮肤, null);
         GameObject.Find("SkinSceneCanvas/SkinAI").GetComponent<SkinAI>().Init();
     }
