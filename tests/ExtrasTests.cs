@@ -65,11 +65,7 @@ public class ExtrasTests
     [Fact]
     public void TheFailedScreenOpensTheShopAndComesBackToIt()
     {
-        Play.Boot();
-        Play.Pref.mDownSpeed = 200;
-        Play.StartLevel(1);
-        Play.Until(() => GameObject.Find("FailedSceneCanvas") != null, 10);
-        GameHost.Wait(1.3f);
+        Play.LoseLevelOne();
         Play.Do("click FailedSceneSkinButton");
         Assert.Equal(new[] { "Game", "Skin" }, Play.Scenes());
         Play.Do("click SkinSceneBackButton");

@@ -95,6 +95,16 @@ static class Play
         Until(() => State == GamePref.GameState.StartGame, 20);
     }
 
+    /// <summary>Starts level 1 falling fast and waits until the Failed screen's buttons work.</summary>
+    public static void LoseLevelOne()
+    {
+        Boot();
+        Pref.mDownSpeed = 200;
+        StartLevel(1);
+        Until(() => GameObject.Find("FailedSceneCanvas") != null, 10);
+        GameHost.Wait(1.3f);
+    }
+
     /// <summary>Lets the game run until the condition holds; fails after the given seconds.</summary>
     public static void Until(Func<bool> condition, float seconds)
     {

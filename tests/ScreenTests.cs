@@ -18,16 +18,6 @@ public class ScreenTests
         Play.Until(() => Play.State == GamePref.GameState.GameSuccseeed, 3);
     }
 
-    /// <summary>Starts level 1 falling fast and waits for the Failed screen's buttons.</summary>
-    static void Lose()
-    {
-        Play.Boot();
-        Play.Pref.mDownSpeed = 200;
-        Play.StartLevel(1);
-        Play.Until(() => GameObject.Find("FailedSceneCanvas") != null, 10);
-        GameHost.Wait(1.3f);
-    }
-
     [Fact]
     public void ClearingTheBoardPaysCoinsAndLoadsTheNextLevel()
     {
@@ -96,7 +86,7 @@ public class ScreenTests
     [Fact]
     public void ContinueAfterAnAdLiftsTheBoardAndPlaysOn()
     {
-        Lose();
+        Play.LoseLevelOne();
         float y = Play.Board.transform.localPosition.y;
         Play.Do("click FailedSceneContinueButton");
         Assert.Contains("[ad] rewarded ad shown", Play.Output.ToString());
@@ -110,18 +100,18 @@ public class ScreenTests
     [Fact]
     public void ReplayNextAndCloseLeaveTheFailedScreen()
     {
-        Lose();
+        Play.LoseLevelOne();
         Play.Do("click FailedSceneRePlayButton", "wait 0.1");
         Assert.Equal(new[] { "Game" }, Play.Scenes());
         Assert.Equal(1, Play.Pref.MaxOpenedLevel);
 
-        Lose();
+        Play.LoseLevelOne();
         Play.Do("click FailedSceneNextButton", "wait 0.1");
         Assert.Equal(new[] { "Game" }, Play.Scenes());
         Assert.Equal(2, Play.Pref.MaxOpenedLevel);
         Assert.Equal(201, Play.Pref.mDownSpeed);
 
-        Lose();
+        Play.LoseLevelOne();
         Play.Do("click FailedSceneCloseButton");
         Assert.Equal(new[] { "Main" }, Play.Scenes());
         Play.NoErrors();

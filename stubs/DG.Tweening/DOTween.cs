@@ -175,30 +175,21 @@ namespace DG.Tweening
         public static Tweener DOMove(this Transform target, Vector3 endValue, float duration) =>
             Vector(target, duration, () => target.position, v => target.position = v, endValue);
 
-        public static Tweener DOMoveX(this Transform target, float endValue, float duration)
+        static Tweener Single(Transform target, float duration, Func<float> get, Action<float> set, float end)
         {
             float start = 0;
-            return DOTween.Play(new Tweener(target, duration, () => start = target.position.x, t =>
-            {
-                Vector3 p = target.position;
-                p.x = start + (endValue - start) * t;
-                target.position = p;
-            }));
+            return DOTween.Play(new Tweener(target, duration, () => start = get(), t => set(start + (end - start) * t)));
         }
+
+        public static Tweener DOMoveX(this Transform target, float endValue, float duration) =>
+            Single(target, duration, () => target.position.x, x => target.position = new Vector3(x, target.position.y, target.position.z), endValue);
 
         public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration) =>
             Vector(target, duration, () => target.localPosition, v => target.localPosition = v, endValue);
 
-        public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration, bool snapping = false)
-        {
-            float start = 0;
-            return DOTween.Play(new Tweener(target, duration, () => start = target.localPosition.y, t =>
-            {
-                Vector3 p = target.localPosition;
-                p.y = start + (endValue - start) * t;
-                target.localPosition = p;
-            }));
-        }
+        public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration, bool snapping = false) =>
+            Single(target, duration, () => target.localPosition.y,
+                y => target.localPosition = new Vector3(target.localPosition.x, y, target.localPosition.z), endValue);
 
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration) =>
             Vector(target, duration, () => target.localScale, v => target.localScale = v, endValue);
