@@ -104,7 +104,12 @@ public static class GameHost
             if (praise != null) s.AppendLine("praise: " + praise.GetComponent<Image>().sprite);
             GameObject launch = GameObject.Find("GameScenCanvas/GameAI").GetComponent<GameAI>().GetLaunchBall();
             if (launch != null)
-                s.AppendLine($"launch ball: {launch.GetComponent<Ball>().mBallType} at {Canvas(launch.transform.position)}");
+            {
+                string skin = "";
+                foreach (Transform t in launch.GetComponentsInChildren<Transform>())
+                    if (t.name.StartsWith("Skin")) skin = ", showing " + t.name;
+                s.AppendLine($"launch ball: {launch.GetComponent<Ball>().mBallType} at {Canvas(launch.transform.position)}{skin}");
+            }
             s.Append(Board());
         }
         if (GameObject.Find("FailedSceneCanvas") != null)

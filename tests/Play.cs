@@ -18,9 +18,16 @@ static class Play
     public static string Prefs { get; private set; }
     public static string Data { get; private set; }
 
+    static readonly string Root = Path.Combine(Path.GetTempPath(), "bubble-tests");
+
+    static Play()
+    {
+        if (Directory.Exists(Root)) Directory.Delete(Root, true);
+    }
+
     public static string NewFolder()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "bubble-tests", Guid.NewGuid().ToString("N"));
+        string folder = Path.Combine(Root, Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
         return folder;
     }

@@ -71,7 +71,7 @@ public class PropTests
     }
 
     [Fact]
-    public void TheSteelBallKnocksOutEveryBallOnItsWayToTheCeiling()
+    public void TheSteelBallKnocksOutBallsUntilTheCeilingOrAWallAfterItsFirstHit()
     {
         PropAtTheLauncher(5, GamePref.BallType.SteelBall);
         GameObject steel = Play.LaunchBall;
@@ -81,6 +81,16 @@ public class PropTests
             Assert.False(Play.Cell(x, y).mIshaveBall);
         Assert.Equal(53, Play.Balls());
         Assert.Equal(GamePref.GameState.StartGame, Play.State);
+
+        PropAtTheLauncher(5, GamePref.BallType.SteelBall);
+        steel = Play.LaunchBall;
+        Play.Shoot(new Vector2(30, 390));
+        Play.Until(() => !steel.GetComponent<CircleCollider2D>().isTrigger, 2);
+        Assert.True(steel.transform.position.x < -3);
+        Play.Until(() => steel.GetComponent<CircleCollider2D>().isTrigger, 1);
+        Play.Until(() => steel == null, 3);
+        Assert.False(Play.Cell(0, 10).mIshaveBall);
+        Assert.True(Play.Cell(0, 9).mIshaveBall);
         Play.NoErrors();
     }
 
