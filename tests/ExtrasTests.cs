@@ -31,9 +31,14 @@ public class ExtrasTests
     public void TheSkinShopSellsSelectsAndRefusesWhenCoinsAreShort()
     {
         Play.Boot();
-        Play.StartLevel(1);
-        GameObject ball = Play.Cell(0, 0).mBall;
-        Assert.Equal("Skin2", ActiveSkin(ball).name);
+        Play.StartLevel(2);
+        GameObject shown = null, hidden = null;
+        for (int y = 0; y < 12; y++)
+        {
+            shown = shown ?? Play.Cell(11, y).mBall;
+            hidden = hidden ?? Play.Cell(1, y).mBall;
+        }
+        Assert.Equal("Skin2", ActiveSkin(shown).name);
         Play.Do("click GameScenePauseButton", "click PausedSceneSkinButton");
         Assert.Equal(new[] { "Game", "Skin" }, Play.Scenes());
 
@@ -41,7 +46,7 @@ public class ExtrasTests
         Assert.Equal(600, Play.Pref.mCoinCont);
         Assert.True(Play.Pref.mSkinIsHave1);
         Assert.Equal(1, Play.Pref.mSkinIndex);
-        Assert.Equal("Skin1", ActiveSkin(ball).name);
+        Assert.Equal("Skin1", ActiveSkin(shown).name);
         Assert.Equal("600", Text("GameScenCanvas/GameSceneCoinText"));
         Assert.Equal("600", Text("SkinSceneCanvas/SkinSceneCoinText"));
         Assert.Equal("", Text("SkinSceneCanvas/SkinSceneSkinButton1/Price"));
@@ -49,16 +54,19 @@ public class ExtrasTests
 
         Play.Do("click SkinSceneSkinButton0");
         Assert.Equal(2, Play.Pref.mSkinIndex);
-        Assert.Equal(600, Play.Pref.mCoinCont);
         Assert.NotNull(GameObject.Find("SkinSceneCanvas/SkinSceneSkinButton0/Selected"));
-
         Play.Do("click SkinSceneSkinButton7");
         Assert.Equal(2, Play.Pref.mSkinIndex);
         Assert.False(Play.Pref.mSkinIsHave8);
+        Play.Do("click SkinSceneSkinButton1");
+        Assert.Equal(1, Play.Pref.mSkinIndex);
         Assert.Equal(600, Play.Pref.mCoinCont);
 
         Play.Do("click SkinSceneBackButton");
         Assert.Equal(new[] { "Game", "Paused" }, Play.Scenes());
+        Play.Do("click PausedSceneContinueButton");
+        Play.Until(() => hidden.activeSelf, 6);
+        Assert.Equal("Skin1", ActiveSkin(hidden).name);
         Play.NoErrors();
     }
 

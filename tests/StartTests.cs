@@ -29,13 +29,20 @@ public class StartTests
     }
 
     [Fact]
-    public void StartButtonLoadsTheGameAndTheIntroEndsInStartGame()
+    public void StartButtonLoadsTheGameWhoseIntroATapHurriesAndEndsInStartGame()
     {
         Play.Boot();
         Play.Do("click MainSceneStartButton");
         Assert.Equal(new[] { "Game" }, Play.Scenes());
         GameHost.Wait(0.1f);
         Assert.Equal(GamePref.GameState.Ready, Play.State);
+        float y = Play.Board.transform.localPosition.y;
+        Runtime.Tick();
+        Assert.Equal(432 * Runtime.FrameTime, Play.Board.transform.localPosition.y - y, 2);
+        Play.Do("press 360 700", "release 360 700");
+        y = Play.Board.transform.localPosition.y;
+        Runtime.Tick();
+        Assert.Equal(432 * 1.5f * Runtime.FrameTime, Play.Board.transform.localPosition.y - y, 2);
         Play.Until(() => Play.State == GamePref.GameState.StartGame, 10);
         Assert.Equal(66, Play.Balls());
         Assert.Equal(6, Play.Pref.mMaxRow);

@@ -24,14 +24,15 @@ namespace DD
 		}
 
 		/// <summary>
-		/// Calls every live listener of the type at once, inactive owners included.
+		/// Calls at once every listener of the type whose owner is active; owners that were
+		/// destroyed are dropped.
 		/// </summary>
 		public static void SendEvent(GameEventType aType, object aData = null)
 		{
 			sListeners.RemoveAll(l => l.mOwner == null);
 			foreach (Listener l in sListeners.ToArray())
 			{
-				if (l.mType != aType || l.mOwner == null)
+				if (l.mType != aType || l.mOwner == null || !l.mOwner.gameObject.activeInHierarchy)
 					continue;
 				try {
 					l.mCallback(aData);
