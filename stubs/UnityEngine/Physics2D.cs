@@ -95,17 +95,16 @@ namespace UnityEngine
             foreach (Rigidbody2D body in Runtime.sBodies.ToArray())
                 if (!body.mDestroyed && body.gameObject.activeInHierarchy) body.Integrate(dt);
 
-            List<Collider2D> live = Runtime.sColliders.FindAll(c => c.Live);
+            List<(Collider2D collider, Rigidbody2D body)> live = new List<(Collider2D, Rigidbody2D)>();
+            foreach (Collider2D c in Runtime.sColliders)
+                if (c.Live) live.Add((c, c.attachedBody));
             Dictionary<(Collider2D, Collider2D), bool> now = new Dictionary<(Collider2D, Collider2D), bool>();
-            foreach (Collider2D a in live)
+            foreach ((Collider2D a, Rigidbody2D body) in live)
             {
-                Rigidbody2D body = a.attachedBody;
                 if (body == null) continue;
-                foreach (Collider2D b in live)
+                foreach ((Collider2D b, Rigidbody2D other) in live)
                 {
-                    if (a == b) continue;
-                    Rigidbody2D other = b.attachedBody;
-                    if (other == body) continue;
+                    if (a == b || other == body) continue;
                     // A pair of two bodies is seen from both sides; keep the first.
                     if (other != null && now.ContainsKey((b, a))) continue;
                     if (!Overlap(a, b, out Vector2 normal, out float depth)) continue;
