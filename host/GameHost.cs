@@ -20,6 +20,9 @@ public static class GameHost
         Scenes.Register();
         Scenes.Persistent();
         GameGlobalInit.Init();
+        // The menu script is not in the project: start the music as the audio buttons do.
+        DDPool.SetMusicEnabled(GamePref.sInstance.mIsPlayAudio);
+        if (GamePref.sInstance.mIsPlayAudio) GamePool.PlayBackGroundAudio背景音乐();
         DDLoadLevel.LoadRoot("Main");
         Runtime.Tick();
     }
@@ -33,6 +36,8 @@ public static class GameHost
         {
             case "click":
                 Click(line.Trim().Substring(5).Trim());
+                // The click's frame, then the frame in which a screen it loads first shows.
+                Runtime.Tick();
                 Runtime.Tick();
                 break;
             case "press":
@@ -112,10 +117,20 @@ public static class GameHost
             }
             s.Append(Board());
         }
+        GameObject audio = GameObject.Find("PausedSceneCanvas/PausedSceneAudioButton");
+        if (audio != null) s.AppendLine("paused: audio icon " + audio.GetComponent<Image>().sprite);
         if (GameObject.Find("FailedSceneCanvas") != null)
             s.AppendLine($"failed: level {Text("FailedSceneCanvas/FailedSceneLevelText")}  next {Text("FailedSceneCanvas/FailedSceneNextLevelText")}  coins {Text("FailedSceneCanvas/FailedSceneCoinText")}");
         if (GameObject.Find("SkinSceneCanvas") != null)
-            s.AppendLine($"skin shop: coins {Text("SkinSceneCanvas/SkinSceneCoinText")}");
+        {
+            StringBuilder skins = new StringBuilder();
+            for (int i = 0; i < 9; i++)
+            {
+                string button = "SkinSceneCanvas/SkinSceneSkinButton" + i;
+                skins.Append($"  {i}: {Text(button + "/Price")}{(GameObject.Find(button + "/Selected") != null ? " selected" : "")}");
+            }
+            s.AppendLine($"skin shop: coins {Text("SkinSceneCanvas/SkinSceneCoinText")}{skins}");
+        }
         return s.ToString();
     }
 

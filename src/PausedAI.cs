@@ -9,6 +9,11 @@ public class PausedAI : MonoBehaviour
 	[SerializeField] private Sprite[] mAudioSprites;//音频按钮的状态
 	[SerializeField] private GameObject mAudioButton;//音频按钮
 
+	void Start ()
+	{
+		mAudioButton.GetComponent<Image> ().sprite = mAudioSprites [GamePref.sInstance.mIsPlayAudio ? 0 : 1];
+	}
+
 	/// <summary>
 	/// 音频按钮的状态
 	/// </summary>

@@ -14,6 +14,11 @@ public class SkinAI : MonoBehaviour
 	private static readonly int[] mSkins = { 2, 1, 3, 4, 5, 6, 7, 8, 9 };
 	private static readonly int[] mPrices = { 0, 200, 500, 800, 1200, 1600, 2000, 2400, 0 };
 
+	void Start ()
+	{
+		Init ();
+	}
+
 	/// <summary>
 	/// 刷新皮肤界面
 	/// </summary>

@@ -41,6 +41,7 @@ public class ExtrasTests
         Assert.Equal("Skin2", ActiveSkin(shown).name);
         Play.Do("click GameScenePauseButton", "click PausedSceneSkinButton");
         Assert.Equal(new[] { "Game", "Skin" }, Play.Scenes());
+        AssertShopShows("800", 0);
 
         Play.Do("click SkinSceneSkinButton1", "wait 0.3");
         Assert.Equal(600, Play.Pref.mCoinCont);
@@ -76,9 +77,21 @@ public class ExtrasTests
         Play.LoseLevelOne();
         Play.Do("click FailedSceneSkinButton");
         Assert.Equal(new[] { "Game", "Skin" }, Play.Scenes());
+        AssertShopShows("800", 0);
         Play.Do("click SkinSceneBackButton");
         Assert.Equal(new[] { "Game", "Failed" }, Play.Scenes());
+        Play.Do("wait 1.3", "click FailedSceneSkinButton");
+        AssertShopShows("800", 0);
         Play.NoErrors();
+    }
+
+    /// <summary>The shop as it opens: the coins, the price of skin 1 (not owned) and the one mark.</summary>
+    static void AssertShopShows(string coins, int selected)
+    {
+        Assert.Equal(coins, Text("SkinSceneCanvas/SkinSceneCoinText"));
+        Assert.Equal("200", Text("SkinSceneCanvas/SkinSceneSkinButton1/Price"));
+        for (int i = 0; i < 9; i++)
+            Assert.Equal(i == selected, GameObject.Find("SkinSceneCanvas/SkinSceneSkinButton" + i + "/Selected") != null);
     }
 
     [Fact]
@@ -95,6 +108,8 @@ public class ExtrasTests
         Assert.True(GameObject.Find("Music").GetComponent<AudioSource>().isPlaying);
         Play.Do("click PausedSceneAudioButton");
         Assert.False(GameObject.Find("Music").GetComponent<AudioSource>().isPlaying);
+        Play.Do("click PausedSceneContinueButton", "click GameScenePauseButton");
+        Assert.Equal("audio1", GameObject.Find("PausedSceneCanvas/PausedSceneAudioButton").GetComponent<Image>().sprite.name);
         Play.NoErrors();
     }
 

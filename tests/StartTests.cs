@@ -29,6 +29,18 @@ public class StartTests
     }
 
     [Fact]
+    public void MusicPlaysFromTheStartUnlessAudioWasTurnedOff()
+    {
+        Play.Boot();
+        Assert.Contains("music: playing", GameHost.Show());
+        Play.Pref.mIsPlayAudio = false;
+        GameHost.Wait(1.2f);
+        Play.Boot(Play.Prefs);
+        Assert.Contains("music: off", GameHost.Show());
+        Play.NoErrors();
+    }
+
+    [Fact]
     public void StartButtonLoadsTheGameWhoseIntroATapHurriesAndEndsInStartGame()
     {
         Play.Boot();
