@@ -11,7 +11,7 @@ public class PausedAI : MonoBehaviour
 
 	void Start ()
 	{
-		mAudioButton.GetComponent<Image> ().sprite = mAudioSprites [GamePref.sInstance.mIsPlayAudio ? 0 : 1];
+		ShowAudioIcon ();
 	}
 
 	/// <summary>
@@ -21,10 +21,14 @@ public class PausedAI : MonoBehaviour
 	{
 		if (GamePref.sInstance.mIsPlayAudio) {//如果可以播放游戏音频
 			GamePool.PlayBackGroundAudio背景音乐 ();
-			mAudioButton.GetComponent<Image> ().sprite = mAudioSprites [0];
 		} else {
 			GamePool.StopBackGroundAudio背景音乐 ();
-			mAudioButton.GetComponent<Image> ().sprite = mAudioSprites [1];
 		}
+		ShowAudioIcon ();
+	}
+
+	private void ShowAudioIcon ()
+	{
+		mAudioButton.GetComponent<Image> ().sprite = mAudioSprites [GamePref.sInstance.mIsPlayAudio ? 0 : 1];
 	}
 }
