@@ -664,8 +664,8 @@ public class BallController : MonoBehaviour
     /// <summary>创建小球爆炸效果</summary>
     private void CreatBallExplosionEffect(GameObject aBallGameObject)
     {
-        // go stays null for ball types without an explosion pool. The lines after the switch would
-        // then throw, so callers must only pass the listed colour types.
+        // go stays null for ball types without an explosion pool. Those types spawn no effect and
+        // the method returns before the lines after the switch.
         var go = default(GameObject);
 
         switch (aBallGameObject.GetComponent<Ball>().mBallType)
@@ -703,7 +703,7 @@ public class BallController : MonoBehaviour
                 break;
 
             default:
-                break;
+                return;
         }
 
         go.transform.parent = GameObject.Find("GameScenCanvas/GameSceneParent/Parent").transform;
