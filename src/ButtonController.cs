@@ -1062,8 +1062,6 @@ public class ButtonController : MonoBehaviour
             {
                 // Colours are chosen row by row from row 0 and left to right, so only neighbours
                 // already filled in earlier cells or rows can influence the pick.
-                int ballValue = CreateBallRules(i, j);
-
                 int completeJ = j;
 
                 // Alternate rows are shifted one column right, so a row uses columns 0..10 or
@@ -1091,6 +1089,8 @@ public class ButtonController : MonoBehaviour
                         completeJ = j + 1;
                     }
                 }
+
+                int ballValue = CreateBallRules(i, completeJ);
 
                 GamePref.sInstance.mBallfo[i, completeJ].mIshaveBall = true;
                 switch (ballValue)
