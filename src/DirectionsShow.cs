@@ -74,8 +74,10 @@ public class DirectionsShow : MonoBehaviour
                         {
                             return;
                         }
-                        //碰到UI啦  
-
+                    }
+                    //碰到UI啦  
+                    if (results.Count > 0)
+                    {
                         GamePref.sInstance.mGameState = GamePref.GameState.MouseDown;
                     }
                 }
