@@ -418,7 +418,7 @@ public partial class GameAI : MonoBehaviour
 
                   		// Lower-left neighbour of an odd-row centre, (aX+1, aY-1). Like the other
                   		// lower cell, it uses aDownBallIndex.
-                  		if (aX+1 < 80 && aY-1 > 0 && !GamePref.sInstance.mBallfo[aX+1,aY-1].mIshaveBall)
+                  		if (aX+1 < 80 && aY-1 >= 0 && !GamePref.sInstance.mBallfo[aX+1,aY-1].mIshaveBall)
 		    			{
 			    			GameObject	aInstantiatedGO12 = GameObject.Instantiate(mBallPrefabs[aDownBallIndex],mBallPrefabs[aDownBallIndex].transform.position,Quaternion.identity) as GameObject;
 			    			aInstantiatedGO12.transform.parent = mGameBallParent.transform;
@@ -1130,7 +1130,7 @@ public partial class GameAI : MonoBehaviour
 						}
 
                   		// Touching cell lower-left, (aX+1, aY-1), reading aLDownBallIndex.
-                  		if (aX+1 < 80 && aY-1 > 0 && !GamePref.sInstance.mBallfo[aX+1,aY-1].mIshaveBall)
+                  		if (aX+1 < 80 && aY-1 >= 0 && !GamePref.sInstance.mBallfo[aX+1,aY-1].mIshaveBall)
 		    			{
 			    			GameObject	aInstantiatedGO6 = GameObject.Instantiate(mBallPrefabs[aLDownBallIndex],mBallPrefabs[aLDownBallIndex].transform.position,Quaternion.identity) as GameObject;
 			    			aInstantiatedGO6.transform.parent = mGameBallParent.transform;
