@@ -48,7 +48,7 @@ public partial class GameAI : MonoBehaviour {
 			for(int i = 0;i < aRow;i++) {
 				if(aX + 1 + i < 80) {
 					if((aX + 1 + i) % 2 == 0) {
-						for(int n = 0;n < aRow + 1;n++) {
+						for(int n = 0;n < i + 2;n++) {
 							// For an even target row the left edge moves left by (1+i)/2, e.g. i =
 							// 1 shifts one column left, i = 3 shifts two.
 							if(aY - ((1 + i) / 2) >= 0 && aY - ((1 + i) / 2) + n < 12 && !GamePref.sInstance.mBallfo[aX + 1 + i,aY - ((1 + i) / 2) + n].mIshaveBall) {
@@ -75,7 +75,7 @@ public partial class GameAI : MonoBehaviour {
 							}
 						}
 					}else {
-						for(int n = 0;n < aRow + 1;n++) {
+						for(int n = 0;n < i + 2;n++) {
 							// Odd target rows shift left by i/2 and stop one column earlier (limit
 							// 11), since their half-cell offset leaves one fewer slot.
 							if(aY - (i / 2) >= 0 && aY - (i / 2) + n < 11 && !GamePref.sInstance.mBallfo[aX + 1 + i,aY - (i / 2) + n].mIshaveBall) {
