@@ -239,9 +239,8 @@ public partial class GameAI : MonoBehaviour
                     FindBallPeripheral(aX - 1, aY);
                 }
 
-                // This occupancy test allows aY + 1 == 11, so column 11 is read here though it is
-                // never entered.
-                if (aX - 1 >= 0 && aY + 1 <= 11 && GamePref.sInstance.mBallfo[aX - 1, aY + 1].mIshaveBall)
+                // This occupancy test uses the same column bound as the entry test below.
+                if (aX - 1 >= 0 && aY + 1 < 11 && GamePref.sInstance.mBallfo[aX - 1, aY + 1].mIshaveBall)
                 {
                     if (GamePref.sInstance.mBallfo[aX - 1, aY + 1].mBallType != GamePref.BallType.RainbowBall && !mPeripheralBall.Contains(GamePref.sInstance.mBallfo[aX - 1, aY + 1].mBallType) && mNowMaxRow - (aX - 1) < mAcrossRow)
                     {
