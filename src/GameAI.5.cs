@@ -2553,55 +2553,6 @@ public partial class GameAI : MonoBehaviour
                                         }, i);
                                     }
                                 });
-
-                                // A second 0.75 s chain is scheduled here, right after the
-                                // completion callback that holds the first one.
-                                DD._DDDelayExtention.DelayCall(this, 0.75f, () =>
-                                {
-                                    for (int i = 0; i < 2; i++)
-                                    {
-                                        DD._DDDelayExtention.DelayCall(this, 0.15f * i, (int myi) =>
-                                        {
-                                            if (myi == 0)
-                                            {
-                                                GameObject.Find("/GameScenCanvas/GameSceneSuccessTipeParent /GameSceneTipeNumber").transform.DOMove(
-                                                        new Vector3(12f, 4.22f, -10f), 0.4f)
-                                                    .SetEase(Ease.InOutBack, 1f, 1f);
-                                            }
-                                            else
-                                            {
-                                                GameObject.Find("/GameScenCanvas/GameSceneSuccessTipeParent /GameSceneTipe").transform.DOScale(
-                                                        new Vector3(1f, 0.5f, 1f), 0.4f)
-                                                    .SetEase(Ease.InOutBack, 1f, 1f);
-                                                GameObject.Find("/GameScenCanvas/GameSceneSuccessTipeParent /GameSceneTipe").transform.DOMove(
-                                                        new Vector3(12f, 4.22f, -10f), 0.3f)
-                                                    .SetEase(Ease.InOutBack, 1f, 1f).OnComplete(() =>
-                                                    {
-                                                        if (GamePref.sInstance.MaxOpenedLevel > 4)
-                                                        {
-                                                            if (GamePref.sInstance.mDeathCount <= 3)
-                                                            {
-                                                                GamePref.sInstance.mHistoryDownSpeed = GamePref.sInstance.mDownSpeed;
-                                                                GamePref.sInstance.mDownSpeed++;
-                                                                GamePref.sInstance.mDeathCount = 0;
-                                                            }
-                                                            else
-                                                            {
-                                                                if (GamePref.sInstance.mDownSpeed > 12)
-                                                                {
-                                                                    GamePref.sInstance.mHistoryDownSpeed = GamePref.sInstance.mDownSpeed;
-                                                                    GamePref.sInstance.mDownSpeed--;
-                                                                    GamePref.sInstance.mDeathCount = 0;
-                                                                }
-                                                            }
-                                                        }
-
-                                                        DD.DDLoadLevel.LoadRoot("Game");
-                                                    });
-                                            }
-                                        }, i);
-                                    }
-                                });
                             });
                     }
                     else
