@@ -884,7 +884,7 @@ public class LaunchedBallController : MonoBehaviour
 				{
 					// The six checks below test the hex neighbours in a fixed order. On equal
 					// distance the earlier one wins, because the test is strict less-than.
-					int tIndex = 0;
+					int tIndex = -1;
 					float tMinDistanceNumber = 1000f;
 					//左上角
 					if (x - 1 >= 0 && y > 0 && !GamePref.sInstance.mBallfo[x - 1, y].mIshaveBall)
@@ -988,6 +988,8 @@ public class LaunchedBallController : MonoBehaviour
 							aLaunchBall.GetComponent<Ball>().mY = y - 1;
 							break;
 					}
+					if (tIndex == -1)
+						return;
 					// The grid slot is taken from the ball's new mX/mY, so these lines must stay
 					// after the switch.
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mIshaveBall = true;
@@ -1002,7 +1004,7 @@ public class LaunchedBallController : MonoBehaviour
 				}
 				else
 				{
-					int tIndex = 0;
+					int tIndex = -1;
 					float tMinDistanceNumber = 1000f;
 					//左上角
 					if (x - 1 >= 0 && y - 1 >= 0 && !GamePref.sInstance.mBallfo[x - 1, y - 1].mIshaveBall)
@@ -1103,6 +1105,8 @@ public class LaunchedBallController : MonoBehaviour
 							aLaunchBall.GetComponent<Ball>().mY = y - 1;
 							break;
 					}
+					if (tIndex == -1)
+						return;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mIshaveBall = true;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mIsFinded = false;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mBallType = aLaunchBall.GetComponent<Ball>().mBallType;
@@ -1120,7 +1124,7 @@ public class LaunchedBallController : MonoBehaviour
 				// Same search as above with the opposite row parity, for the other layout mode.
 				if (x % 2 == 0)
 				{
-					int tIndex = 0;
+					int tIndex = -1;
 					float tMinDistanceNumber = 1000f;
 					//左上角
 					if (x - 1 >= 0 && y > 0 && !GamePref.sInstance.mBallfo[x - 1, y].mIshaveBall)
@@ -1221,6 +1225,8 @@ public class LaunchedBallController : MonoBehaviour
 							aLaunchBall.GetComponent<Ball>().mY = y - 1;
 							break;
 					}
+					if (tIndex == -1)
+						return;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mIshaveBall = true;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mIsFinded = false;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mBallType = aLaunchBall.GetComponent<Ball>().mBallType;
@@ -1232,7 +1238,7 @@ public class LaunchedBallController : MonoBehaviour
 				}
 				else
 				{
-					int tIndex = 0;
+					int tIndex = -1;
 					float tMinDistanceNumber = 1000f;
 					//左上角
 					if (x - 1 >= 0 && y - 1 >= 0 && !GamePref.sInstance.mBallfo[x - 1, y - 1].mIshaveBall)
@@ -1245,7 +1251,7 @@ public class LaunchedBallController : MonoBehaviour
 						}
 					}
 					//右上角
-					if (x - 1 > 0 && y < 11 && !GamePref.sInstance.mBallfo[x - 1, y].mIshaveBall)
+					if (x - 1 >= 0 && y < 11 && !GamePref.sInstance.mBallfo[x - 1, y].mIshaveBall)
 					{
 						float tDistanceNumber = Vector3.Distance(mBallParent.transform.InverseTransformPoint(aLaunchBall.gameObject.transform.position), new Vector3(-327 + 62 * y, -45 - 54 * (x - 1), -32));
 						if (tDistanceNumber < tMinDistanceNumber)
@@ -1333,6 +1339,8 @@ public class LaunchedBallController : MonoBehaviour
 							aLaunchBall.GetComponent<Ball>().mY = y - 1;
 							break;
 					}
+					if (tIndex == -1)
+						return;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mIshaveBall = true;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mIsFinded = false;
 					GamePref.sInstance.mBallfo[aLaunchBall.GetComponent<Ball>().mX, aLaunchBall.GetComponent<Ball>().mY].mBallType = aLaunchBall.GetComponent<Ball>().mBallType;
