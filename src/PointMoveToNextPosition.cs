@@ -68,6 +68,10 @@ public class PointMoveToNextPosition : MonoBehaviour
                         // before it.
                         mPoint[i].GetComponent<Image>().color = new Color(1, 1, 1, 0);
                     }
+                    else
+                    {
+                        mPoint[i].GetComponent<Image>().color = new Color(1, 1, 1, 1);
+                    }
                     mPoint[i].transform.localScale = new Vector3(1, 1, 1);
                 }
                 for (int i = 0; i < mCount - 1; i++)
@@ -92,6 +96,10 @@ public class PointMoveToNextPosition : MonoBehaviour
                     if (i == mCount - 1)
                     {
                         mPoint[i].GetComponent<Image>().color = new Color(1, 1, 1, 0);
+                    }
+                    else
+                    {
+                        mPoint[i].GetComponent<Image>().color = new Color(1, 1, 1, 1);
                     }
                     mPoint[i].transform.localScale = new Vector3(1, 1, 1);
                 }
