@@ -459,7 +459,7 @@ public partial class GameAI : MonoBehaviour {
 		while (lIsCreate) {
 			for (int i = 0; i < aRow; i++) {
 				for (int j = 0; j < 11; j++) {
-					int mRandomBall = CreateBallRules(i, j);
+					int mRandomBall = CreateBallRules(i, GamePref.sInstance.mIsCreateFirstPosition == (i % 2 != 0) ? j : j + 1);
 					GameObject mBallPrefab = Instantiate(mBallPrefabs[mRandomBall], mBallPrefabs[mRandomBall].transform.position, Quaternion.identity);
 					mBallPrefab.transform.parent = mGameBallParent.transform;//设置小球的父对象
 					// mIsCreateFirstPosition swaps which row parity is shifted 30 units right. The
