@@ -25,6 +25,15 @@ public class TurnTests
         Play.Do("press 560 80");
         Assert.Equal(GamePref.GameState.StartGame, Play.State);
         Assert.Equal(0, ActiveDots());
+        // A label on the button is hit before the button itself.
+        GameObject label = new GameObject("Label", typeof(RectTransform), typeof(Image));
+        ((RectTransform)label.transform).sizeDelta = new Vector2(120, 80);
+        label.transform.parent = Find("GameSceneRegenerateLaunchBallButton").transform;
+        label.transform.localScale = Vector3.one;
+        label.transform.localPosition = Vector3.zero;
+        Play.Do("release 560 80", "press 560 80", "wait 0.1");
+        Assert.Equal(GamePref.GameState.StartGame, Play.State);
+        Assert.Equal(0, ActiveDots());
         Play.Do("release 560 80", "press 360 700");
         Assert.Equal(GamePref.GameState.MouseDown, Play.State);
         Assert.True(ActiveDots() > 5);
@@ -32,6 +41,9 @@ public class TurnTests
         Play.Do("drag 30 390");
         Assert.NotNull(Find("GameSceneNewPoint"));
         Assert.NotNull(Find("GameSceneBouncePoint0"));
+        // A short bounce line, then a longer one: its former last dot shows again.
+        Play.Do("drag 30 650", "drag 30 390");
+        Assert.Equal(1f, Find("GameSceneBouncePoint1").GetComponent<Image>().color.a);
         Play.NoErrors();
     }
 
@@ -81,6 +93,18 @@ public class TurnTests
     }
 
     [Fact]
+    public void ABlueGroupClearsToo()
+    {
+        Play.Boot();
+        Play.LevelFile(6, "Gy Gy Gy .. .. Bl Bl .. Gy Gy Gy");
+        Play.StartLevel(6);
+        Play.LaunchColour(GamePref.BallType.Blue);
+        Play.ShootAndSettle(Play.CellOnScreen(0, 5) + new Vector2(31, -54));
+        Assert.Equal(6, Play.Balls());
+        Play.NoErrors();
+    }
+
+    [Fact]
     public void ABallOfAnotherColourLandsInTheCellUnderTheHitBalls()
     {
         Play.Boot();
@@ -111,6 +135,19 @@ public class TurnTests
         Play.ShootAndSettle(new Vector2(30, 390));
         Assert.True(ball.GetComponent<Ball>().mY >= 6);
         Assert.True(ball.transform.position.x > 0);
+        Play.NoErrors();
+    }
+
+    [Fact]
+    public void ABallTouchingTheUpperSideOfARowOneBallFillsTheGapAboveIt()
+    {
+        Play.Boot();
+        Play.LevelFile(6, "Gy Gy Gy Gy Gy .. .. .. .. .. Re", ".. .. .. .. .. Cy .. .. .. .. .. ..");
+        Play.StartLevel(6);
+        Play.LaunchColour(GamePref.BallType.Red);
+        GameObject ball = Play.LaunchBall;
+        Play.ShootAndSettle(new Vector2(690, 440));
+        Assert.Same(ball, Play.Cell(0, 5).mBall);
         Play.NoErrors();
     }
 
