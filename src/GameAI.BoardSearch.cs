@@ -75,19 +75,19 @@ public partial class GameAI  : MonoBehaviour {
     /// have mIsLanding set afterwards were not reached. A cell with no occupied neighbours simply
     /// ends its branch.
     /// </summary>
-    private void FindIsLandingBallToBoardNew(GamePref.BoardArray aParentGameObject) 
+    private void FindIsLandingBallToBoardNew(GamePref.BoardArray aParentCell) 
     {
         
-        if (aParentGameObject.mIsLanding) 
+        if (aParentCell.mIsLanding) 
         {
-            aParentGameObject.mIsFinded = true;
-            aParentGameObject.mIsLanding = false;
+            aParentCell.mIsFinded = true;
+            aParentCell.mIsLanding = false;
         }
 
 
         List<GamePref.BoardArray> aBallParent = new List<GamePref.BoardArray>();
-        int aX = aParentGameObject.mXPosition;
-        int aY = aParentGameObject.mYPosition;
+        int aX = aParentCell.mXPosition;
+        int aY = aParentCell.mYPosition;
         aBallParent = GetBallParentNew(aX, aY);
         if (aBallParent.Count > 0) 
         {
@@ -115,23 +115,23 @@ public partial class GameAI  : MonoBehaviour {
     /// </summary>
     private int Addn(int aNumber) 
     {
-       int AA = 0;
+       int aSum = 0;
        if (aNumber > 0) 
        {
            if (aNumber == 1) 
            {
-               AA = 1;
+               aSum = 1;
            }
            else 
            {
-               AA = aNumber + Addn(aNumber - 1);
+               aSum = aNumber + Addn(aNumber - 1);
            }
        }
        else 
        {
-           AA = 0;
+           aSum = 0;
        }
-       return AA;
+       return aSum;
     }
 
     // 找到動板
