@@ -879,7 +879,7 @@ public class LaunchedBallController : MonoBehaviour
 				x = aCollGameObject.GetComponent<Ball>().mX;
 				y = aCollGameObject.GetComponent<Ball>().mY;
 				// In this layout odd rows use the -297 column formula for their neighbours and
-				// even rows use -327. The mode branch at 1041 swaps the parity.
+				// even rows use -327. The other layout mode, further down, swaps the parity.
 				if (x % 2 != 0)
 				{
 					// The six checks below test the hex neighbours in a fixed order. On equal

@@ -4,7 +4,7 @@ public partial class SpecialTypeShape : MonoBehaviour
 {
 	/// <summary>
 	/// Fills slot 35 of mShapeTypes, so the array must already exist and hold at least 36 entries,
-	/// or line 13 throws. Calling this again replaces the slot with a fresh ShapeType.
+	/// or the first assignment throws. Calling this again replaces the slot with a fresh ShapeType.
 	/// </summary>
 	private void SetType35()
 	{
