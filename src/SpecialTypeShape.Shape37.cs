@@ -3,8 +3,8 @@ using UnityEngine;
 public partial class SpecialTypeShape : MonoBehaviour {
 	/// <summary>
 	/// Builds special layout 37, a 41-row pattern of 272 balls. The same band of rows recurs: rows
-	/// 4 to 9 and 20 to 25 share a shape, as do rows 10 to 19 and 26 to 35, so edits meant to keep
-	/// the pattern repeating must be made in both places.
+	/// 5 to 20 and 21 to 36 share their positions and colours, while row 4 joins the top rows to the
+	/// first band, so edits meant to keep the pattern repeating must be made in both places.
 	/// </summary>
 	private void SetType37()
 	{

@@ -91,6 +91,18 @@ public class StartTests
     }
 
     [Fact]
+    public void ShapeLevelGivesEachPositionItsOwnColour()
+    {
+        Play.Boot();
+        Play.StartLevel(85);
+        Assert.Equal(488, Play.Balls());
+        // The last rows carry on the diagonal bands of the rows above them.
+        Assert.Equal(GamePref.BallType.Red, Play.Cell(60, 4).mBallType);
+        Assert.Equal(GamePref.BallType.Rainbow_Red, Play.Cell(62, 0).mBallType);
+        Play.NoErrors();
+    }
+
+    [Fact]
     public void TheLaunchBallWaitsAtTheStartWithItsCollidersOff()
     {
         Play.Boot();
